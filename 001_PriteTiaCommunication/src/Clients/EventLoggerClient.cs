@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+using PriteTia.Communication.EventLogger;
+
+namespace PriteTia.Communication.Clients
+{
+	/// <summary>
+	/// Reads the controller's event and alarm logs in pages, following the More flag until the
+	/// device reports no further rows.
+	/// </summary>
+	public class EventLoggerClient : ClientBase<EventLoggerPortClient, EventLoggerPort>
+	{
+		public EventLoggerClient(IAxisController axisController) : base(axisController)
+		{
+		}
+
+		protected override EventLoggerPortClient CreateClient()
+		{
+			return new EventLoggerPortClient(Binding(), EndpointAddress());
+		}
+
+		public IEnumerable<FetchedEvent> FetchEvents(DateTime? start = null, DateTime? stop = null, int? limit = null, long? rowId = null, bool? descending = null, params FilterKeyValue[] filters)
+		{
+			List<FetchedEvent> events = new List<FetchedEvent>();
+
+			// Each pass sends one page request; the next page starts at the rowid of the last row
+			// collected so far.
+			while (true)
+			{
+				var request = new FetchEventsRequest
+				{
+					Start = start ?? new DateTime(1900, 1, 1, 06, 00, 00),
+					Stop = stop ?? new DateTime(2038, 1, 1, 23, 59, 59, 999),
+					Descending = descending == true,
+					RowID = rowId ?? (descending == true ? 30000 : 0),
+					Limit = limit ?? 1000
+				};
+
+				// Filters are attached only when at least one is given, so an empty array sends
+				// none.
+				if (filters != null && filters.Any())
+				{
+					request.Filters = filters;
+				}
+
+				var response = CallWithRetry(Client.FetchEvents(request));
+
+				// If the device returns More with an empty page, the Last call below throws on an
+				// empty list.
+				events.AddRange(response.Event);
+
+				if (!response.More)
+				{
+					break;
+				}
+
+				// Example: a 1000-row page ending at rowid 1000 makes the next request start at
+				// 1000.
+				rowId = events.Last().rowid;
+			}
+
+			return events;
+		}
+
+		public async Task<IEnumerable<FetchedEvent>> FetchEventsAsync(DateTime? start = null, DateTime? stop = null, int? limit = null, long? rowId = null, bool? descending = null, params FilterKeyValue[] filters)
+		{
+			List<FetchedEvent> events = new List<FetchedEvent>();
+
+			while (true)
+			{
+				var request = new FetchEventsRequest
+				{
+					Start = start ?? new DateTime(1900, 1, 1, 06, 00, 00),
+					Stop = stop ?? new DateTime(2038, 1, 1, 23, 59, 59, 999),
+					Descending = descending == true,
+					RowID = rowId ?? (descending == true ? 30000 : 0),
+					Limit = limit ?? 1000,
+					Filters = filters
+				};
+				var response = await CallWithRetryAsync(Client.FetchEventsAsync(request));
+
+				events.AddRange(response.Event);
+
+				if (!response.More)
+				{
+					break;
+				}
+				rowId = events.Last().rowid;
+			}
+
+			return events;
+		}
+
+		public IEnumerable<FetchedEvent> FetchAlarms(DateTime? start, DateTime? stop, int? limit, long? rowId, bool? descending, params FilterKeyValue[] filters)
+		{
+			List<FetchedEvent> alarms = new List<FetchedEvent>();
+
+			while (true)
+			{
+				var request = new FetchAlarmsRequest
+				{
+					Start = start ?? new DateTime(1900, 1, 1, 06, 00, 00),
+					Stop = stop ?? new DateTime(2038, 1, 1, 23, 59, 59, 999),
+					Descending = descending == true,
+					RowID = rowId ?? (descending == true ? 30000 : 0),
+					Limit = limit ?? 1000,
+				};
+
+				if (filters != null && filters.Any())
+				{
+					request.Filters = filters;
+				}
+
+				var response = CallWithRetry(Client.FetchAlarms(request));
+
+				// Alarm pages come back in the Alarm field, not the Event field, but use the same
+				// row type.
+				alarms.AddRange(response.Alarm);
+
+				if (!response.More)
+				{
+					break;
+				}
+
+				rowId = alarms.Last().rowid;
+			}
+
+			return alarms;
+		}
+
+		public async Task<IEnumerable<FetchedEvent>> FetchAlarmsAsync(DateTime? start, DateTime? stop, int? limit, long? rowId, bool? descending, params FilterKeyValue[] filters)
+		{
+			List<FetchedEvent> alarms = new List<FetchedEvent>();
+
+			while (true)
+			{
+				var request = new FetchAlarmsRequest
+				{
+					Start = start ?? new DateTime(1900, 1, 1, 06, 00, 00),
+					Stop = stop ?? new DateTime(2038, 1, 1, 23, 59, 59, 999),
+					Descending = descending == true,
+					RowID = rowId ?? (descending == true ? 30000 : 0),
+					Limit = limit ?? 1000,
+				};
+
+				if (filters != null && filters.Any())
+				{
+					request.Filters = filters;
+				}
+
+				var response = await CallWithRetryAsync(Client.FetchAlarmsAsync(request));
+
+				alarms.AddRange(response.Alarm);
+
+				if (!response.More)
+				{
+					break;
+				}
+
+				rowId = alarms.Last().rowid;
+			}
+
+			return alarms;
+		}
+
+		public void RemoveLoggedAlarm(string[] ids)
+		{
+			// The ids are passed as given, with no check for null or empty.
+			var request = new RemoveLoggedAlarmRequest(ids);
+
+			CallWithRetry(Client.RemoveLoggedAlarm(request));
+		}
+
+		public async Task RemoveLoggedAlarmAsync(string[] ids)
+		{
+			var request = new RemoveLoggedAlarmRequest(ids);
+
+			await CallWithRetryAsync(Client.RemoveLoggedAlarmAsync(request));
+		}
+	}
+}
