@@ -2,8 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Kone.Integration;
-using PrilaRio.Data;
-using PrilaRio.DNAFusion;
+using PrilaRio.dnaFusion;
 using SmartInspectLogging;
 
 namespace KoneService
@@ -32,7 +31,7 @@ namespace KoneService
             _koneIntegration.Manager.KgcHeartBeatDisconnectSeconds = 16;
             // Each setting is its own lookup under key "KONE"; the first matching row wins, and an
             // absent row leaves that default alone.
-            using (var db = Dna.DNAFusionDB())
+            using (var db = DNAFusion.DbContext())
             {
                 try
                 {
