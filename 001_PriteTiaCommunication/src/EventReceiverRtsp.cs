@@ -117,6 +117,26 @@ namespace PriteTia.Communication
             DoOnMessages(messages);
         }
 
+        /// <summary>
+        /// Opens the controller's metadata stream (RTSP, or RTSP tunnelled over HTTP) in a new parser;
+        /// its samples and errors arrive at the handlers above.
+        /// </summary>
+        public void Start()
+        {
+            lock (_ctsLock)
+            {
+                if (_cts != null) return;
+                _cts = new CancellationTokenSource();
+                var media = new UriBuilder(new Uri(_axisController.Uri, "axis-media/media.amp?video=0&audio=0&event=on"));
+                if (!TunnelOverHttp) media.Scheme = "rtsp";
+                _parser = new AxisMediaParser { MediaURL = media.Uri.ToString(), MediaUsername = _axisController.Username, MediaPassword = _axisController.Password };
+                _parser.OnError += parser_OnError;
+                _parser.OnMetaDataSample += parser_OnMetaDataSample;
+                _parser.Connect();
+                _parser.Start();
+            }
+        }
+
         public void Stop()
         {
             Stop(true);
@@ -147,7 +167,7 @@ namespace PriteTia.Communication
                 }
                 finally
                 {
-                    Marshal.ReleaseComObject(_parser);
+                    if (Marshal.IsComObject(_parser)) Marshal.ReleaseComObject(_parser);
                     _parser = null;
                 }
             }

@@ -355,7 +355,8 @@ namespace Commissioning_Tool
                 // Listens on 30718, the same port commands are sent to. If another instance
                 // already holds it, the bind throws and the tool exits.
                 Client = new UdpClient(30718);
-                Client.Client.IOControl((IOControlCode)(-1744830452), new byte[4], null);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) // SIO_UDP_CONNRESET is Windows only
+                    Client.Client.IOControl((IOControlCode)(-1744830452), new byte[4], null);
                 //from https://stackoverflow.com/questions/21056239/socket-receivefrom-is-observed-to-miss-the-packets                
                 Client.Client.ReceiveBufferSize = 5000;
                 try

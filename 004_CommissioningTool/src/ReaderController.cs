@@ -1721,13 +1721,13 @@ namespace Commissioning_Tool
                     byte[] newPacket = new byte[rawData.Length + 1];
 
                     // bytes prior 
-                    Array.Copy(rawData, newPacket, (index + 1));
+                    Array.Copy(rawData, newPacket, index);
 
                     // insert
                     newPacket[index] = 0x01;
 
                     // remaining bytes
-                    Array.Copy(rawData, index, newPacket, (index + 1), (rawData.Length - index - 2));
+                    Array.Copy(rawData, index, newPacket, (index + 1), (rawData.Length - index));
                     rawData = newPacket;
                 }
             }

@@ -17,7 +17,7 @@ namespace PriteTia.Communication.Clients
     /// channel is built lazily and is replaced after it faults.
     /// </summary>
     public abstract class ClientBase<T, TChannel> : IDisposable, IClient
-        where T : ServiceModel.ClientBase<TChannel>, TChannel
+        where T : System.ServiceModel.ClientBase<TChannel>, TChannel
         where TChannel : class
     {
         /// <summary>
@@ -35,17 +35,51 @@ namespace PriteTia.Communication.Clients
             get {
                 if (_client == null) {
                     lock (_clientLock) {
-                        _client = InternalCreateClient();
+                        var client = InternalCreateClient();
+                        _channel = SyncOperationChannel<TChannel>.Create(client, RunOperation);
+                        _client = client;
                     }
                 }
 
-                return _client;
+                return _channel;
             }
+        }
+
+        private TChannel _channel;
+
+        /// <summary>
+        /// Above zero while one of the retry helpers runs a call on this thread.
+        /// </summary>
+        [ThreadStatic]
+        private static int _callDepth;
+
+        private static TRet InCall<TRet>(Func<TRet> call)
+        {
+            _callDepth++;
+            try {
+                return call();
+            } finally {
+                _callDepth--;
+            }
+        }
+
+        /// <summary>
+        /// A sync operation made outside the retry helpers (its result handed to CallWithRetry as a
+        /// value) runs through the retry rules here.
+        /// </summary>
+        private object RunOperation(Func<object> operation)
+        {
+            return _callDepth > 0 ? operation() : CallWithRetry(operation);
         }
 
         protected IAxisController AxisController { get; }
 
         public MessageEncoding MessageEncoding { get; }
+
+        /// <summary>
+        /// The address of the controller's service endpoint this client calls.
+        /// </summary>
+        public Uri ServiceUri => EndpointAddress().Uri;
 
         private T _client;
 
@@ -128,6 +162,7 @@ namespace PriteTia.Communication.Clients
                             return;
                         case ErrorHandling.Retry:
                             tryAgain++;
+                            task = SyncOperationChannel.Reissue(task);
                             break;
                         case ErrorHandling.Throw:
                             throw converted;
@@ -154,6 +189,7 @@ namespace PriteTia.Communication.Clients
                             return default(TRet);
                         case ErrorHandling.Retry:
                             tryAgain++;
+                            task = SyncOperationChannel.Reissue(task);
                             break;
                         case ErrorHandling.Throw:
                             throw converted;
@@ -205,7 +241,7 @@ namespace PriteTia.Communication.Clients
 
             while (true) {
                 try {
-                    action();
+                    InCall(() => { action(); return true; });
                     return;
                 } catch (Exception ex) {
                     Exception converted;
@@ -253,6 +289,98 @@ namespace PriteTia.Communication.Clients
 
             return default(TRet);
         }
+
+        protected TRet CallWithRetry<TRet>(Func<TRet> action)
+        {
+            var tryAgain = 0;
+
+            while (true) {
+                try {
+                    return InCall(action);
+                } catch (Exception ex) {
+                    Exception converted;
+
+                    switch (ProcessError(ex, null, tryAgain, out converted)) {
+                        case ErrorHandling.Abort:
+                            return default(TRet);
+                        case ErrorHandling.Retry:
+                            tryAgain++;
+                            break;
+                        case ErrorHandling.Throw:
+                            throw converted;
+                    }
+                }
+
+                if (AbortIfFailed())
+                    break;
+            }
+
+            return default(TRet);
+        }
+
+        protected Task CallWithRetryAsync(Func<Task> action)
+        {
+            return CallWithRetryAsync<object>(async () => {
+                await action();
+                return null;
+            });
+        }
+
+        protected async Task<TRet> CallWithRetryAsync<TRet>(Func<Task<TRet>> action)
+        {
+            var tryAgain = 0;
+
+            while (true) {
+                Task<TRet> task = null;
+                try {
+                    task = InCall(action);
+                    return await task;
+                } catch (Exception ex) {
+                    Exception converted;
+
+                    switch (ProcessError(ex, task, tryAgain, out converted)) {
+                        case ErrorHandling.Abort:
+                            return default(TRet);
+                        case ErrorHandling.Retry:
+                            tryAgain++;
+                            break;
+                        case ErrorHandling.Throw:
+                            throw converted;
+                    }
+                }
+
+                if (AbortIfFailed())
+                    break;
+            }
+
+            return default(TRet);
+        }
+
+        /// <summary>
+        /// Runs a whole operation (request, call and its retries) so that an error the retry rules
+        /// throw goes to OnError once more; the caller gets it only when the listener asks to throw,
+        /// and the default result otherwise.
+        /// </summary>
+        protected async Task<TRet> ClientHandlerAsync<TRet>(Func<Task<TRet>> handler)
+        {
+            try {
+                return await handler();
+            } catch (Exception ex) {
+                if (DoOnError(new ErrorEventArgs(ex, null)) == ErrorHandling.Throw)
+                    throw;
+                return default(TRet);
+            }
+        }
+
+        /// <summary>
+        /// The number of items a list operation asks for in one page.
+        /// </summary>
+        protected virtual int GetMaxListBatchSize()
+        {
+            return MaxListBatchSize;
+        }
+
+        private const int MaxListBatchSize = 100;
 
         /// <summary>
         /// Runs under _client's lock. Only a Faulted channel is discarded; a channel in any other

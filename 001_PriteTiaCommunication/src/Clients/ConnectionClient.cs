@@ -21,8 +21,8 @@ namespace PriteTia.Communication.Clients
         public void AddPeers(params PeerInfo[] peers)
         {
             var request = new AddPeersRequest(peers);
-            // The call expression is evaluated here, before CallWithRetry runs, so a retry reuses
-            // its result rather than calling the service again.
+            // The call expression is evaluated here, before CallWithRetry runs; the client's channel
+            // runs such a call through the retry rules itself.
             CallWithRetry(Client.AddPeers(request));
         }
 

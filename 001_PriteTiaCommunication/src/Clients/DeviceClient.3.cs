@@ -10,7 +10,7 @@ namespace PriteTia.Communication.Clients
     /// <summary>
     /// A simple wrapper class for accessing the device management service.
     /// </summary>
-    public class DeviceClient : ClientBase<SipDeviceClient, SipDevice>
+    public partial class DeviceClient : ClientBase<SipDeviceClient, SipDevice>
     {
 
         /// <summary>

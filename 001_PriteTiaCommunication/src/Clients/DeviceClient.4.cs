@@ -93,7 +93,7 @@ namespace PriteTia.Communication.Clients {
         /// <summary>
         /// Returns the User collection from the response, with no copy or filtering.
         /// </summary>
-        public async Task<IEnumerable<User>> GetUsersAsync() {
+        public async Task<IEnumerable<Device.User>> GetUsersAsync() {
             var application = new GetUsersRequest();
             var response = await CallWithRetryAsync(Client.GetUsersAsync(application));
             var user = response.User;

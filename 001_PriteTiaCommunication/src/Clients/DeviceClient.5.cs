@@ -10,6 +10,7 @@ namespace PriteTia.Communication.Clients
     /// </summary>
     public partial class DeviceClient : ClientBase<Device.DeviceClient, Device.Device>
     {
+#if REPEATS
         /// <summary>
         /// Set's the device's new hostname.
         /// </summary>
@@ -24,7 +25,9 @@ namespace PriteTia.Communication.Clients
             // that is already running.
             await CallWithRetryAsync(Client.SetHostnameAsync(request));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Gets the device's configured hostname.
         /// </summary>
@@ -34,7 +37,9 @@ namespace PriteTia.Communication.Clients
         {
             return await CallWithRetryAsync(Client.GetHostnameAsync());
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Set's the device's hostname configuration to use the host name assigned via DHCP.
         /// </summary>
@@ -47,7 +52,9 @@ namespace PriteTia.Communication.Clients
             // hostname away from DHCP control.
             await CallWithRetryAsync(Client.SetHostnameFromDHCPAsync(fromDHCP));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Gets the device's DNS configuration.
         /// </summary>
@@ -57,7 +64,9 @@ namespace PriteTia.Communication.Clients
         {
             return await CallWithRetryAsync(Client.GetDNSAsync());
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Sets the device's DNS configuration.
         /// </summary>
@@ -73,7 +82,9 @@ namespace PriteTia.Communication.Clients
             var request = new SetDNSRequest(fromDhcp, searchDomain, dnsManual);
             await CallWithRetryAsync(Client.SetDNSAsync(request));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Gets the device's NTP configuration.
         /// </summary>
@@ -83,7 +94,9 @@ namespace PriteTia.Communication.Clients
         {
             return await CallWithRetryAsync(Client.GetNTPAsync());
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Sets the device's NTP configuration.
         /// </summary>
@@ -98,7 +111,9 @@ namespace PriteTia.Communication.Clients
             var request = new SetNTPRequest(fromDHCP, ntpManual);
             await CallWithRetryAsync(Client.SetNTPAsync(request));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Gets the device's DynamicDNS configuration.
         /// </summary>
@@ -108,17 +123,18 @@ namespace PriteTia.Communication.Clients
         {
             return await CallWithRetryAsync(Client.GetDynamicDNSAsync());
         }
+#endif
 
         /// <summary>
         /// Gets all the device's users and their capabiilities.
         /// </summary>
         /// <exception cref="TimeoutException">Thrown when the device has not responded within the configured connection timeout.</exception>
         /// <exception cref="FaultException">Thrown when the device encounters an issue with processing the request.</exception>
-        public async Task<User[]> GetUsers()
+        public async Task<Device.User[]> GetUsers()
         {
             // Only the User array is taken from the response. Any other data in the response
             // object is not returned to the caller.
-            return (await CallWithRetryAsync(Client.GetUsersAsync())).User;
+            return (await CallWithRetryAsync(Client.GetUsersAsync(new GetUsersRequest()))).User;
         }
 
         /// <summary>
@@ -127,7 +143,7 @@ namespace PriteTia.Communication.Clients
         /// <param name="users">The users to add.</param>
         /// <exception cref="TimeoutException">Thrown when the device has not responded within the configured connection timeout.</exception>
         /// <exception cref="FaultException">Thrown when the device encounters an issue with processing the request.</exception>
-        public async Task CreateUsers(IEnumerable<User> users)
+        public async Task CreateUsers(IEnumerable<Device.User> users)
         {
             // ToArray enumerates the caller's sequence exactly once, before anything is sent, so a
             // lazy query is evaluated here and later changes to its source do not affect this
@@ -152,13 +168,14 @@ namespace PriteTia.Communication.Clients
             await CallWithRetryAsync(Client.DeleteUsersAsync(request));
         }
 
+#if REPEATS
         /// <summary>
         /// Sets users with specified configuration to the device.
         /// </summary>
         /// <param name="users">The users to set.</param>
         /// <exception cref="TimeoutException">Thrown when the device has not responded within the configured connection timeout.</exception>
         /// <exception cref="FaultException">Thrown when the device encounters an issue with processing the request.</exception>
-        public async Task SetUser(IEnumerable<User> users)
+        public async Task SetUser(IEnumerable<Device.User> users)
         {
             // The whole set of users is copied into one array and sent in a single request. A null
             // sequence throws ArgumentNullException before the device is contacted, and an empty
@@ -166,6 +183,7 @@ namespace PriteTia.Communication.Clients
             var request = new SetUserRequest(users.ToArray());
             await CallWithRetryAsync(Client.SetUserAsync(request));
         }
+#endif
 
         /// <summary>
         /// Gets the device's services and connection points.
@@ -183,6 +201,7 @@ namespace PriteTia.Communication.Clients
             return response.Capabilities;
         }
 
+#if REPEATS
         /// <summary>
         /// Gets the URL of the device's WSDL.
         /// </summary>
@@ -196,5 +215,6 @@ namespace PriteTia.Communication.Clients
             var response = await CallWithRetryAsync(Client.GetWsdlUrlAsync(request));
             return response.WsdlUrl;
         }
+#endif
     }
 }

@@ -24,6 +24,7 @@ namespace PriteTia.Communication.Clients
 			await CallWithRetryAsync(Client.SetDynamicDNSAsync(requestParams));
 		}
 
+#if REPEATS
 		public async Task<IEnumerable<NetworkInterface>> GetNetworkInterfacesAsync()
 		{
 			GetNetworkInterfacesRequest requestParams = new GetNetworkInterfacesRequest();
@@ -33,14 +34,18 @@ namespace PriteTia.Communication.Clients
 
 			return response.NetworkInterfaces;
 		}
+#endif
 
+#if REPEATS
 		public async Task<bool> SetNetworkInterfacesAsync(string interfaceToken, NetworkInterfaceSetConfiguration networkInterface)
 		{
 			bool result = await CallWithRetryAsync(Client.SetNetworkInterfacesAsync(interfaceToken, networkInterface));
 
 			return result;
 		}
+#endif
 
+#if REPEATS
 		public async Task<IEnumerable<NetworkProtocol>> GetNetworkProtocolsAsync()
 		{
 			GetNetworkProtocolsRequest requestParams = new GetNetworkProtocolsRequest();
@@ -50,7 +55,9 @@ namespace PriteTia.Communication.Clients
 
 			return response.NetworkProtocols;
 		}
+#endif
 
+#if REPEATS
 		public async Task SetNetworkProtocolsAsync(IEnumerable<NetworkProtocol> networkProtocols)
 		{
 			// The protocols are copied with ToArray first, so a null sequence throws before the
@@ -60,14 +67,18 @@ namespace PriteTia.Communication.Clients
 
 			await CallWithRetryAsync(Client.SetNetworkProtocolsAsync(requestParams));
 		}
+#endif
 
+#if REPEATS
 		public async Task<NetworkGateway> GetNetworkDefaultGatewayAsync()
 		{
 			NetworkGateway response = await CallWithRetryAsync(Client.GetNetworkDefaultGatewayAsync());
 
 			return response;
 		}
+#endif
 
+#if REPEATS
 		public async Task SetNetworkDefaultGatewayAsync(IEnumerable<string> IPv4Address, IEnumerable<string> IPv6Address)
 		{
 			// Both address lists are copied with ToArray before any request is sent, so a null
@@ -77,18 +88,23 @@ namespace PriteTia.Communication.Clients
 
 			await CallWithRetryAsync(Client.SetNetworkDefaultGatewayAsync(requestParams));
 		}
+#endif
 
+#if REPEATS
 		public async Task<NetworkZeroConfiguration> GetZeroConfigurationAsync()
 		{
 			NetworkZeroConfiguration response = await CallWithRetryAsync(Client.GetZeroConfigurationAsync());
 
 			return response;
 		}
+#endif
 
+#if REPEATS
 		public async Task SetZeroConfigurationAsync(string interfaceToken, bool enabled)
 		{
 			await CallWithRetryAsync(Client.SetZeroConfigurationAsync(interfaceToken, enabled));
 		}
+#endif
 
 		public async Task<IPAddressFilter> GetIpFilterAsync()
 		{

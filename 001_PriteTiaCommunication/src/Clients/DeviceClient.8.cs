@@ -25,16 +25,21 @@ namespace PriteTia.Communication.Clients
             return relayOutputs;
         }
 
+#if REPEATS
         public async Task SetRelayOutputSettings(string relayOutputToken, RelayOutputSettings properties)
         {
             await CallWithRetryAsync(Client.SetRelayOutputSettingsAsync(relayOutputToken, properties));
         }
+#endif
 
+#if REPEATS
         public async Task SetRelayOutputState(string relayOutputToken, RelayLogicalState logicalState)
         {
             await CallWithRetryAsync(Client.SetRelayOutputStateAsync(relayOutputToken, logicalState));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Sends an auxiliary command to a device. An auxiliary command is a vendor specific
         ///     extension or functionality which is not supported by ONVIF.
@@ -47,7 +52,9 @@ namespace PriteTia.Communication.Clients
 
             return result;
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Gets the CA certificates currently available in the device.
         /// </summary>
@@ -62,7 +69,9 @@ namespace PriteTia.Communication.Clients
 
             return certificates;
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Loads one or more certificates with their private keys into the device memory.
         /// </summary>
@@ -75,7 +84,9 @@ namespace PriteTia.Communication.Clients
 
             await CallWithRetryAsync(Client.LoadCertificateWithPrivateKeyAsync(request));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Get all the information about a specific certificate
         /// </summary>
@@ -89,7 +100,9 @@ namespace PriteTia.Communication.Clients
 
             return certificates;
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Loads the CA certificates onto the device
         /// </summary>
@@ -101,7 +114,9 @@ namespace PriteTia.Communication.Clients
 
             await CallWithRetryAsync(Client.LoadCACertificatesAsync(request));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Creates an IEEE 802.1x configuration for a given PhysicalNetworkInterface
         /// </summary>
@@ -109,7 +124,9 @@ namespace PriteTia.Communication.Clients
         {
             await CallWithRetryAsync(Client.CreateDot1XConfigurationAsync(configuration));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Set an IEEE 802.1X configuration for a given PhysicalNetworkInterface
         /// </summary>
@@ -117,7 +134,9 @@ namespace PriteTia.Communication.Clients
         {
             await CallWithRetryAsync(Client.SetDot1XConfigurationAsync(configuration));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Returns a specific IEEE 802.1X configuration for a given PhysicalNetworkInterface
         /// </summary>
@@ -130,7 +149,9 @@ namespace PriteTia.Communication.Clients
 
             return response;
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Returns a list of IEEE 802.1X configurations.
         /// </summary>
@@ -146,7 +167,9 @@ namespace PriteTia.Communication.Clients
 
             return dot1XConfigurations;
         }
+#endif
 
+#if REPEATS
         /// <summary>
         ///     Deletes one or more Dot1X configurations
         /// </summary>
@@ -159,5 +182,6 @@ namespace PriteTia.Communication.Clients
 
             await CallWithRetryAsync(Client.DeleteDot1XConfigurationAsync(request));
         }
+#endif
     }
 }

@@ -11,7 +11,7 @@ namespace PriteTia.Communication.Clients {
     public partial class DeviceClient : ClientBase<PriteTia.Communication.Device.DeviceClient, PriteTia.Communication.Device.Device>
     {
 
-        public void SetUser(IEnumerable<User> users)
+        public void SetUser(IEnumerable<Device.User> users)
         {
             // ToArray enumerates the sequence once, here, so a lazy query is not run again during
             // serialization; a null sequence throws ArgumentNullException before any request is
@@ -24,7 +24,7 @@ namespace PriteTia.Communication.Clients {
 
         }
 
-        public async Task SetUserAsync(IEnumerable<User> users)
+        public async Task SetUserAsync(IEnumerable<Device.User> users)
         {
             // As in SetUser, a null sequence throws here, before the request task is created.
             var req = new SetUserRequest(users.ToArray());
@@ -50,6 +50,7 @@ namespace PriteTia.Communication.Clients {
             return resp.WsdlUrl;
         }
 
+#if REPEATS
         /// <summary>
         /// With no arguments, params passes an empty array rather than null, so the request always
         /// carries a categories array.
@@ -61,6 +62,7 @@ namespace PriteTia.Communication.Clients {
 
             return resp.Capabilities;
         }
+#endif
 
         public async Task<Capabilities> GetCapabilitiesAsync(params CapabilityCategory[] categories)
         {
@@ -164,7 +166,7 @@ namespace PriteTia.Communication.Clients {
             var resp = CallWithRetry(Client.SetNTP(req));
         }
 
-        public async Task SetNTPAsync(bool fromDHCP, NetworkHost[] ntpManual)
+        public async Task SetNTPAsync(bool fromDHCP, NetworkHost[] ntpManual = null)
         {
             var req = new SetNTPRequest(fromDHCP, ntpManual);
             var resp = await CallWithRetryAsync(Client.SetNTPAsync(req));

@@ -166,6 +166,61 @@ namespace PriteTia.Communication.Clients
 			return alarms;
 		}
 
+		private DateTime? _pageStart;
+		private long _pageRowId;
+
+		/// <summary>
+		/// One page of events from start on, in the given order. A call with the same start as the
+		/// call before goes on after the last row that call returned. The page's rows are in
+		/// EventData, their number in NumberGot.
+		/// </summary>
+		public async Task<FetchedEvent> FetchEvents(int limit, DateTime start, ReturnedSortOrder order)
+		{
+			var descending = order == ReturnedSortOrder.Descending;
+			if (_pageStart != start)
+			{
+				_pageStart = start;
+				_pageRowId = descending ? 30000 : 0;
+			}
+
+			var request = new FetchEventsRequest
+			{
+				Start = start,
+				Stop = new DateTime(2038, 1, 1, 23, 59, 59, 999),
+				Descending = descending,
+				RowID = _pageRowId,
+				Limit = limit
+			};
+			var response = await CallWithRetryAsync(() => Client.FetchEventsAsync(request));
+			var rows = response?.Event ?? new FetchedEvent[0];
+
+			if (rows.Any())
+			{
+				_pageRowId = rows.Last().rowid;
+			}
+
+			return new FetchedEvent { EventData = rows, NumberGot = rows.Length };
+		}
+
+		/// <summary>
+		/// The time of the newest event in the controller's log, or null when the log is empty.
+		/// </summary>
+		public async Task<DateTime[]> GetEventLoggingState()
+		{
+			var request = new FetchEventsRequest
+			{
+				Start = new DateTime(1900, 1, 1, 06, 00, 00),
+				Stop = new DateTime(2038, 1, 1, 23, 59, 59, 999),
+				Descending = true,
+				RowID = 30000,
+				Limit = 1
+			};
+			var response = await CallWithRetryAsync(() => Client.FetchEventsAsync(request));
+			var newest = response?.Event?.FirstOrDefault();
+
+			return newest == null ? null : new[] { newest.UtcTime };
+		}
+
 		public void RemoveLoggedAlarm(string[] ids)
 		{
 			// The ids are passed as given, with no check for null or empty.

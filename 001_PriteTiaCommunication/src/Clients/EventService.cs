@@ -9,7 +9,7 @@ namespace PriteTia.Communication.Clients
     /// Exposes the controller's event operations through the EventClient held by the base class.
     /// Each operation comes in a blocking form and an async form that return the same shape.
     /// </summary>
-    public class EventService : ClientBase<EventClient, Event>
+    public class EventService : ClientBase<PriteTia.Communication.EventService.EventClient, PriteTia.Communication.EventService.Event>
     {
         public EventService(IAxisController axisController) : base(axisController)
         {
@@ -18,9 +18,9 @@ namespace PriteTia.Communication.Clients
         /// <summary>
         /// Builds the client from the binding and endpoint address that the base class supplies.
         /// </summary>
-        protected override EventClient CreateClient()
+        protected override PriteTia.Communication.EventService.EventClient CreateClient()
         {
-            return new EventClient(Binding(), EndpointAddress());
+            return new PriteTia.Communication.EventService.EventClient(Binding(), EndpointAddress());
         }
 
         public IEnumerable<TopicSet> GetEventInstances()

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using PriteTia.Communication.IoConf;
 namespace PriteTia.Communication.Clients {
@@ -13,9 +15,8 @@ namespace PriteTia.Communication.Clients {
 
         public IEnumerable<IoAssignment> GetIoAssignments() {
             var request = new GetIoAssignmentListRequest();
-            // The service call expression is evaluated here and its result passed to the retry
-            // helper, so any retry behaviour depends on how that helper treats the already-made
-            // call.
+            // The call is made while the argument is built; the client's channel runs it through
+            // the retry rules there, since it starts outside the retry helper.
             var response = this.CallWithRetry(Client.GetIoAssignmentList(request));
             return response.IoAssignment;
         }
@@ -50,17 +51,49 @@ namespace PriteTia.Communication.Clients {
         /// Params lets callers pass one or several assignments; an empty call still sends a request
         /// with no assignments.
         /// </summary>
-        public IEnumerable<IoAssignmentError> SetIoAssignment(params IoAssignment[] assignments) {
+        public Task<IEnumerable<IoAssignmentError>> SetIoAssignment(params IoAssignment[] assignments) {
             var request = new SetIoAssignmentRequest(assignments);
             var response = this.CallWithRetry(Client.SetIoAssignment(request));
             // Returns the per-assignment errors the controller reports rather than throwing, so
             // callers must inspect this list to know whether the change took effect.
-            return response.IoAssignmentError;
+            return Task.FromResult<IEnumerable<IoAssignmentError>>(response.IoAssignmentError);
         }
         public async Task<IEnumerable<IoAssignmentError>> SetIoAssignmentAsync(params IoAssignment[] assignments) {
             var request = new SetIoAssignmentRequest(assignments);
             var response = await CallWithRetryAsync(Client.SetIoAssignmentAsync(request));
             return response.IoAssignmentError;
+        }
+
+        public Task<IEnumerable<IoAssignment>> GetIoAssignment() => GetIoAssignmentsAsync();
+
+        public Task<IEnumerable<IoAssignment>> GetAssignmentsAsync() => GetIoAssignmentsAsync();
+
+        public Task<IEnumerable<IoAssignmentError>> SetAssignmentsAsync(params IoAssignment[] assignments) => SetIoAssignmentAsync(assignments);
+
+        /// <summary>
+        /// Checks the assignments and output names against the controller's IOs: an IO the
+        /// controller does not have, or a mode the IO does not offer, gives one error each.
+        /// </summary>
+        public async Task<IEnumerable<Exception>> CheckAssignmentsAsync(IoAssignment[] inputs, params string[] outputs) {
+            var ios = (await GetIoInfosAsync() ?? new IoInfo[0]).ToDictionary(p => p.IoName);
+            var errors = new List<Exception>();
+            foreach (var input in inputs) {
+                if (!ios.ContainsKey(input.IoName))
+                    errors.Add(new ItemNotFoundException(input.IoName));
+                else if (input.IoMode != null && !(ios[input.IoName].IoMode ?? new string[0]).Contains(input.IoMode))
+                    errors.Add(new ArgumentException($"IO {input.IoName} has no mode {input.IoMode}"));
+            }
+            errors.AddRange(outputs.Where(p => !string.IsNullOrEmpty(p) && !ios.ContainsKey(p)).Select(p => new ItemNotFoundException(p)));
+            return errors;
+        }
+
+        /// <summary>
+        /// Puts each IO in the mode its configuration names and returns the state of those IOs.
+        /// </summary>
+        public async Task<IEnumerable<IoInfo>> ControlIO(params IoConfiguration[] configurations) {
+            await SetIoAssignmentAsync(configurations.Select(p => new IoAssignment { IoName = p.IoName, IoMode = p.IoMode }).ToArray());
+            var names = configurations.Select(p => p.IoName).ToList();
+            return (await GetIoInfosAsync() ?? new IoInfo[0]).Where(p => names.Contains(p.IoName));
         }
     }
 }

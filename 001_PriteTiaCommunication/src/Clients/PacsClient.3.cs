@@ -9,7 +9,7 @@ namespace PriteTia.Communication.Clients
     /// Wraps the PACS port. Each list getter pages until the service stops returning a next
     /// reference, and each create method returns the tokens the service assigns.
     /// </summary>
-    public class PacsClient : ClientBase<PACSPortClient, PACSPort>
+    public partial class PacsClient : ClientBase<PACSPortClient, PACSPort>
     {
         public async Task<IEnumerable<AccessController>> GetAccessControllersAsync()
         {
@@ -70,6 +70,7 @@ namespace PriteTia.Communication.Clients
             return response.Token;
         }
 
+#if REPEATS
         public async Task<IEnumerable<AccessProfileInfo>> GetAccessProfilesAsync()
         {
             var accessProfiles = new List<AccessProfileInfo>();
@@ -85,6 +86,7 @@ namespace PriteTia.Communication.Clients
 
             return accessProfiles;
         }
+#endif
 
         public async Task<IEnumerable<string>> CreateAccessProfilesAsync(AccessProfile[] accessProfiles)
         {
@@ -131,6 +133,7 @@ namespace PriteTia.Communication.Clients
             return response.Token;
         }
 
+#if REPEATS
         public async Task<IEnumerable<AuthenticationProfileInfo>> GetAuthenticationProfilesAsync()
         {
             var authenticationProfiles = new List<AuthenticationProfileInfo>();
@@ -146,5 +149,6 @@ namespace PriteTia.Communication.Clients
 
             return authenticationProfiles;
         }
+#endif
     }
 }

@@ -39,6 +39,7 @@ namespace PriteTia.Communication.Clients
             return result;
         }
 
+#if REPEATS
         /// <summary>
         /// Returns the service's array as is; ids not known to the service are handled by the
         /// service, not filtered here.
@@ -49,7 +50,9 @@ namespace PriteTia.Communication.Clients
             var response = await CallWithRetryAsync(Client.GetCredentialInfoAsync(request));
             return response.CredentialInfo;
         }
+#endif
 
+#if REPEATS
         public async Task RemoveCredential(params string[] ids)
         {
             var request = new RemoveCredentialRequest(ids);
@@ -62,6 +65,7 @@ namespace PriteTia.Communication.Clients
             catch (ItemNotFoundException)
             { }
         }
+#endif
 
         #endregion
 
@@ -96,6 +100,7 @@ namespace PriteTia.Communication.Clients
             return response.AccessPointInfo;
         }
 
+#if REPEATS
         public async Task RemoveAccessPoint(params string[] ids)
         {
             var request = new RemoveAccessPointRequest(ids);
@@ -103,6 +108,7 @@ namespace PriteTia.Communication.Clients
             // caller.
             await CallWithRetryAsync(Client.RemoveAccessPointAsync(request));
         }
+#endif
 
         #endregion
 
@@ -133,11 +139,13 @@ namespace PriteTia.Communication.Clients
 
         #region AccessProfile
 
+#if REPEATS
         public async Task RemoveAccessProfile(params string[] ids)
         {
             var request = new RemoveAccessProfileRequest(ids);
             await CallWithRetryAsync(Client.RemoveAccessProfileAsync(request));
         }
+#endif
         #endregion
 
         #region AuthenticationProfile
@@ -162,12 +170,14 @@ namespace PriteTia.Communication.Clients
             return result;
         }
 
+#if REPEATS
         public async Task<IEnumerable<AuthenticationProfileInfo>> GetAuthenticationProfileInfo(params string[] ids)
         {
             var request = new GetAuthenticationProfileInfoRequest(ids);
             var response = await CallWithRetryAsync(Client.GetAuthenticationProfileInfoAsync(request));
             return response.AuthenticationProfileInfo;
         }
+#endif
 
         public async Task<IEnumerable<AuthenticationProfile>> GetAuthenticationProfileList()
         {
@@ -189,13 +199,16 @@ namespace PriteTia.Communication.Clients
             return result;
         }
 
+#if REPEATS
         public async Task<IEnumerable<AuthenticationProfile>> GetAuthenticationProfile(params string[] ids)
         {
             var request = new GetAuthenticationProfileRequest(ids);
             var response = await CallWithRetryAsync(Client.GetAuthenticationProfileAsync(request));
             return response.AuthenticationProfile;
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// Returns the tokens the service reports for the stored profiles.
         /// </summary>
@@ -205,20 +218,25 @@ namespace PriteTia.Communication.Clients
             var response = await CallWithRetryAsync(Client.SetAuthenticationProfileAsync(request));
             return response.Token;
         }
+#endif
 
+#if REPEATS
         public async Task RemoveAuthenticationProfile(params string[] ids)
         {
             var request = new RemoveAuthenticationProfileRequest(ids);
             await CallWithRetryAsync(Client.RemoveAuthenticationProfileAsync(request));
         }
+#endif
         #endregion
         
         #region AccessController
+#if REPEATS
         public async Task RemoveAccessController(params string[] ids)
         {
             var request = new RemoveAccessControllerRequest(ids);
             await CallWithRetryAsync(Client.RemoveAccessControllerAsync(request));
         }
+#endif
         #endregion
     }
 }

@@ -86,6 +86,7 @@ namespace PriteTia.Communication.Clients
       return response.Token;
     }
 
+#if REPEATS
     /// <summary>
     /// Removes one or more areas.
     /// [Warning] If removing an area which is used by doors (either as access area
@@ -101,6 +102,7 @@ namespace PriteTia.Communication.Clients
       // Get response
       await CallWithRetryAsync(Client.RemoveAreaAsync(request));
     }
+#endif
 
     #endregion
 
@@ -139,6 +141,7 @@ namespace PriteTia.Communication.Clients
       }
     }
 
+#if REPEATS
     /// <summary>
     /// Gets detailed information about all access controllers that match the
     /// access controller IDs in the request.
@@ -157,7 +160,9 @@ namespace PriteTia.Communication.Clients
       // Use response
       return response.AccessControllerInfo;
     }
+#endif
 
+#if REPEATS
     /// <summary>
     /// Gets information of all credentials.
     /// </summary>
@@ -172,6 +177,7 @@ namespace PriteTia.Communication.Clients
       // Use response
       return response.CredentialInfo;
     }
+#endif
 
     /// <summary>
     /// Gets a list of standard attributes.
@@ -208,6 +214,7 @@ namespace PriteTia.Communication.Clients
       return response.Attribute;
     }
 
+#if REPEATS
     /// <summary>
     /// Request verification that an access request is not privileged in the external
     /// access control part.
@@ -236,7 +243,9 @@ namespace PriteTia.Communication.Clients
       // Use response
       return response;
     }
+#endif
 
+#if REPEATS
     /// <summary>
     /// Asks the service to grant access for the given identity data, using the same arguments as
     /// the verification call. The whole response is handed back, so the caller reads the decision
@@ -256,6 +265,7 @@ namespace PriteTia.Communication.Clients
       // Use response
       return response;
     }
+#endif
 
     #endregion
   }

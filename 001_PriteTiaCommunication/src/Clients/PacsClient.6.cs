@@ -8,6 +8,7 @@ namespace PriteTia.Communication.Clients
 {
     public partial class PacsClient : ClientBase<PACSPortClient, PACSPort>
     {
+#if REPEATS
         public async Task<IEnumerable<CredentialInfo>> GetCredentialInfoAsync(string[] ids)
         {
             // The ids go to the device unchanged; what an empty array returns is up to the device.
@@ -16,12 +17,16 @@ namespace PriteTia.Communication.Clients
                 response = await CallWithRetryAsync(Client.GetCredentialInfoAsync(request));
             return response.CredentialInfo;
         }
+#endif
 
+#if REPEATS
         public async Task EnableCredentialAsync(string token)
         {
             await CallWithRetryAsync(Client.EnableCredentialAsync(token));
         }
+#endif
 
+#if REPEATS
         /// <summary>
         /// The status travels with the disable call so the device records why the credential is
         /// off.
@@ -30,6 +35,7 @@ namespace PriteTia.Communication.Clients
         {
             await CallWithRetryAsync(Client.DisableCredentialAsync(token, status));
         }
+#endif
 
         public async Task<IEnumerable<AccessProfile>> GetAccessProfileListAsync()
         {
@@ -59,25 +65,31 @@ namespace PriteTia.Communication.Clients
             return profiles;
         }
 
+#if REPEATS
         public async Task<IEnumerable<AccessProfile>> GetAccessProfileAsync(string[] ids)
         {
             GetAccessProfileRequest request = new GetAccessProfileRequest(ids);
             GetAccessProfileResponse response = await CallWithRetryAsync(Client.GetAccessProfileAsync(request));
             return response.AccessProfile;
         }
+#endif
 
+#if REPEATS
         public async Task<IEnumerable<IdMatchOperator>> GetIdMatchOperatorsAsync()
         {
             GetIdMatchOperatorsRequest request = new GetIdMatchOperatorsRequest();
             GetIdMatchOperatorsResponse response = await CallWithRetryAsync(Client.GetIdMatchOperatorsAsync(request));
             return response.IdMatchOperator;
         }
+#endif
 
+#if REPEATS
         public async Task<IEnumerable<RuleOperator>> GetRuleOperatorsAsync()
         {
             GetRuleOperatorsRequest request = new GetRuleOperatorsRequest();
             GetRuleOperatorsResponse response = await CallWithRetryAsync(Client.GetRuleOperatorsAsync(request));
             return response.RuleOperator;
         }
+#endif
     }
 }

@@ -11,6 +11,10 @@ namespace PriteTia.Communication.Clients
   /// </summary>
   public partial class PacsClient : ClientBase<PACSPortClient, PACSPort>
   {
+    public PacsClient(IAxisController axisController) : base(axisController)
+    {
+    }
+
     #region Methods
     /// <summary>Lists available authentication profiles.</summary>
     /// <returns>A list of authentication profiles</returns>
@@ -150,6 +154,50 @@ namespace PriteTia.Communication.Clients
     {
       var request = new SetAuthenticationProfileRequest(profiles);
       var response = await this.CallWithRetryAsync(() => Client.SetAuthenticationProfileAsync(request));
+      return response.Token;
+    }
+
+    /// <summary>Creates or modifies access points.</summary>
+    /// <param name="accessPoints">Access points to be created or modified.</param>
+    /// <returns>Tokens which identify the created or modified access points.</returns>
+    [NotNull]
+    public async Task<IEnumerable<string>> SetAccessPointAsync(params AccessPoint[] accessPoints)
+    {
+      var request = new SetAccessPointRequest(accessPoints);
+      var response = await this.CallWithRetryAsync(() => Client.SetAccessPointAsync(request));
+      return response.Token;
+    }
+
+    /// <summary>Creates or modifies credentials.</summary>
+    /// <param name="credentials">Credentials to be created or modified.</param>
+    /// <returns>Tokens which identify the created or modified credentials.</returns>
+    [NotNull]
+    public async Task<IEnumerable<string>> SetCredentialAsync(params Credential[] credentials)
+    {
+      var request = new SetCredentialRequest(credentials);
+      var response = await this.CallWithRetryAsync(() => Client.SetCredentialAsync(request));
+      return response.Token;
+    }
+
+    /// <summary>Creates or modifies access profiles.</summary>
+    /// <param name="profiles">Access profiles to be created or modified.</param>
+    /// <returns>Tokens which identify the created or modified access profiles.</returns>
+    [NotNull]
+    public async Task<IEnumerable<string>> SetAccessProfileAsync(params AccessProfile[] profiles)
+    {
+      var request = new SetAccessProfileRequest(profiles);
+      var response = await this.CallWithRetryAsync(() => Client.SetAccessProfileAsync(request));
+      return response.Token;
+    }
+
+    /// <summary>Creates or modifies access controllers.</summary>
+    /// <param name="controllers">Access controllers to be created or modified.</param>
+    /// <returns>Tokens which identify the created or modified access controllers.</returns>
+    [NotNull]
+    public async Task<IEnumerable<string>> SetAccessControllerAsync(params AccessController[] controllers)
+    {
+      var request = new SetAccessControllerRequest(controllers);
+      var response = await this.CallWithRetryAsync(() => Client.SetAccessControllerAsync(request));
       return response.Token;
     }
   

@@ -95,7 +95,7 @@ namespace PriteTia.Communication.ServiceModel
             var bindingElements = new BindingElement[]
                                       {
                                           this.CreateMessageEncodingElement(mtomEncoding, wsAddressing), 
-                                          this.CreateTransportElement(useTls)
+                                          HttpRequestTransportBindingElement.Create((HttpTransportBindingElement)this.CreateTransportElement(useTls), mtomEncoding)
                                       };
 
             return bindingElements;

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using DoorControllerStandIn;
+using PriteTia.Communication.AccessControl;
+using PriteTia.Communication.Clients;
+using Xunit;
+
+namespace PriteTia.Communication.Tests
+{
+    /// <summary>
+    /// The merged PacsClient against the door-controller stand-in (in this process, free loopback port).
+    /// </summary>
+    public sealed class PacsClientTests : IDisposable
+    {
+        private readonly StringWriter _calls = new StringWriter();
+        private readonly Server _standIn;
+        private readonly Controller _controller;
+
+        public PacsClientTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _standIn = new Server(port, new DeviceState { Username = "root", Password = "pass" }, null, _calls);
+            _standIn.Start();
+            _controller = new Controller(new Uri("http://127.0.0.1:" + port + "/"));
+        }
+
+        public void Dispose()
+        {
+            _standIn.Stop();
+        }
+
+        /// <summary>
+        /// The lists of PacsClient.4 ask for GetMaxListBatchSize items a page and follow NextStartReference
+        /// until the device has no more, keeping the device's order.
+        /// </summary>
+        [Fact]
+        public async Task ListsArePagedByTheMaxListBatchSize()
+        {
+            var client = new SmallBatchPacsClient(_controller);
+            var tokens = (await client.SetCredentialAsync(Enumerable.Range(0, 5).Select(i => new Credential { Enabled = true }).ToArray())).ToArray();
+
+            var listed = (await client.GetCredentialInfoList()).Select(info => info.token).ToArray();
+
+            Assert.Equal(tokens, listed);
+            var limits = Regex.Matches(_calls.ToString(), @" GetCredentialInfoList\s+<GetCredentialInfoList[^>]*>\s*<Limit>(\d+)</Limit>")
+                .Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+            Assert.Equal(new[] { "2", "2", "2" }, limits);
+        }
+
+        /// <summary>
+        /// Of the twin operator queries the merged client keeps the one run through ClientHandlerAsync: with the
+        /// device gone it ends with no result, while the blocking query throws.
+        /// </summary>
+        [Fact]
+        public async Task OperatorQueryEndsWithoutResultWhenTheDeviceIsGone()
+        {
+            var client = new PacsClient(_controller);
+            _standIn.Stop();
+
+            Assert.Null(await client.GetRuleOperatorsAsync());
+            Assert.ThrowsAny<Exception>(() => client.GetRuleOperators());
+        }
+
+        private sealed class SmallBatchPacsClient : PacsClient
+        {
+            public SmallBatchPacsClient(IAxisController controller) : base(controller) { }
+
+            protected override int GetMaxListBatchSize() => 2;
+        }
+
+        private sealed class Controller : IAxisController
+        {
+            public Controller(Uri uri) { Uri = uri; }
+            public Guid UniqueKey { get; } = Guid.NewGuid();
+            public int Id => 1;
+            public string Name => "stand-in";
+            public Uri Uri { get; }
+            public string Username => "root";
+            public string Password => "pass";
+            public bool Connected { get; set; }
+            public bool NewPanelHasYetToConnect { get; set; }
+            public Version FirmwareVersion => new Version(1, 0);
+            public Dictionary<string, Guid> Peripherals { get; } = new Dictionary<string, Guid>();
+            public MessageEncoding MessageEncoding => MessageEncoding.Binary;
+            public bool UseWSAddressing => false;
+            public IControllerMessenger Messenger { get; set; }
+            public TClient GetClient<TClient>() where TClient : class, IClient => (TClient)Activator.CreateInstance(typeof(TClient), this);
+            public TClient GetMtomClient<TClient>() where TClient : class, IClient => GetClient<TClient>();
+            public bool HasClient<TClient>() where TClient : class, IClient => false;
+            public void OnConnected() { }
+            public void OnDisconnected(int errroCode) { }
+            public Task Connect(bool reset, bool socketErrorSent = false, bool reloadSettings = false) => Task.CompletedTask;
+            public void Disconnect() { }
+            public Task Download() => Task.CompletedTask;
+            public Task ResetAndDownload() => Task.CompletedTask;
+            public Task ResetSettings() => Task.CompletedTask;
+            public Task DownloadTimeSchedules() => Task.CompletedTask;
+            public Task SetDateTime() => Task.CompletedTask;
+            public void UpdateBaseInfo() { }
+        }
+    }
+}
