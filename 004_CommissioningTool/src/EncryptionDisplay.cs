@@ -62,7 +62,7 @@ namespace Commissioning_Tool.Encryption
             securityParams.EncryptionSetting = (byte)(ckbxEnableEncryption.Checked ? 1 : 0);
             securityParams.EncryptionKey = ckbxEnableEncryption.Checked ? key : "";
             securityParams.KeyLength = ReaderController.SetSecurityParams.AESKeyLength.AES_32_BYTE_KEY;
-            securityParams.Password = "F0F1F2F3";
+            securityParams.Password = "F0F1F2F3";   // the expansion password, as SetOperatingMode sends it
 
             foreach (ListViewItem item in lvReaders.Items)
             {

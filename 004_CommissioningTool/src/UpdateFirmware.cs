@@ -701,11 +701,11 @@ namespace Commissioning_Tool
                 }
             }
 
-            // The text after the last backslash is the file name, so "C:\fw\x.sx3" gives "x.sx3".
-            // With no backslash, LastIndexOf returns -1 and the whole text is used. This one file
+            // The text after the last backslash (or slash) is the file name, so "C:\fw\x.sx3" gives "x.sx3".
+            // With neither, LastIndexOfAny returns -1 and the whole text is used. This one file
             // name is refused before any device starts.
-            if (tbBrowseColdfire.Text.Substring(tbBrowseColdfire.Text.LastIndexOf('\\') + 1,
-                tbBrowseColdfire.Text.Length - tbBrowseColdfire.Text.LastIndexOf('\\') - 1) == "NE64_PowerNet_NE64_V30.01.sx3")
+            if (tbBrowseColdfire.Text.Substring(tbBrowseColdfire.Text.LastIndexOfAny(new[] { '\\', '/' }) + 1,
+                tbBrowseColdfire.Text.Length - tbBrowseColdfire.Text.LastIndexOfAny(new[] { '\\', '/' }) - 1) == "NE64_PowerNet_NE64_V30.01.sx3")
             {
                 MessageBox.Show(string.Format("RC03 Classic Firmware v30.01 is outdated. Please use the latest version of firmware " +
                     "on the Melravia website. It can be found under Support and then Firmware.\r\n\n"), "", MessageBoxButtons.OK);

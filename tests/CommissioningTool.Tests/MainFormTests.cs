@@ -227,6 +227,37 @@ namespace CommissioningTool.Tests
             ui.Ui(() => form.Close());
         }
 
+        [Theory]
+        [InlineData("/srv/fw/NE64_PowerNet_NE64_V30.01.sx3", true)]
+        [InlineData("C:\\fw\\NE64_PowerNet_NE64_V30.01.sx3", true)]
+        [InlineData("/srv/fw/RC03_42.16.sx3", false)]
+        public void UpdateRefusesTheOutdatedFirmwareFile(string file, bool refused)
+        {
+            bool messageShown = ui.Ui(() =>
+            {
+                bool shown = false;
+                var form = new UpdateFirmware(new ListView());
+                form.Show(main);
+                Private.Get<TextBox>(form, "tbBrowseColdfire").Text = file;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        shown = true;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                Private.Handler(form, "btnUpdateFirmware_Click");
+                timer.Stop();
+                form.Close();
+                return shown;
+            });
+            Assert.Equal(refused, messageShown);
+        }
+
         [Fact]
         public void ConnectivityTestRunsItsFourStepsAgainstLocalStandIns()
         {
