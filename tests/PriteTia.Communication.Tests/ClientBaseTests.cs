@@ -20,7 +20,7 @@ namespace PriteTia.Communication.Tests
     /// </summary>
     public sealed class ClientBaseTests : IDisposable
     {
-        private readonly int _port = FreePort();
+        private readonly int _port = StandIn.FreePort();
         private Server _standIn;
 
         public void Dispose()
@@ -28,24 +28,14 @@ namespace PriteTia.Communication.Tests
             _standIn?.Stop();
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         private void StartStandIn()
         {
-            _standIn = new Server(_port, new DeviceState { Username = "root", Password = "pass" }, null, null);
-            _standIn.Start();
+            _standIn = StandIn.Start(_port);
         }
 
         private ConnectionClient Connection(string password, List<ErrorEventArgs> errors, Action<ErrorEventArgs> onError = null)
         {
-            var client = new ConnectionClient(new Controller(new Uri($"http://127.0.0.1:{_port}/"), password));
+            var client = new ConnectionClient(new TestController(new Uri($"http://127.0.0.1:{_port}/"), password));
             client.OnError += (sender, args) => {
                 errors.Add(args);
                 onError?.Invoke(args);
@@ -85,7 +75,7 @@ namespace PriteTia.Communication.Tests
         {
             StartStandIn();
             var errors = new List<ErrorEventArgs>();
-            var client = new EventLoggerConfigClient(new Controller(new Uri($"http://127.0.0.1:{_port}/"), "pass"));
+            var client = new EventLoggerConfigClient(new TestController(new Uri($"http://127.0.0.1:{_port}/"), "pass"));
             client.OnError += (sender, args) => errors.Add(args);
 
             if (async)
@@ -131,42 +121,6 @@ namespace PriteTia.Communication.Tests
 
             Assert.False(client.GetStandAloneMode());
             Assert.Single(errors);
-        }
-
-        private sealed class Controller : IAxisController
-        {
-            public Controller(Uri uri, string password)
-            {
-                Uri = uri;
-                Password = password;
-            }
-
-            public Guid UniqueKey => Guid.Empty;
-            public int Id => 1;
-            public string Name => "controller";
-            public Uri Uri { get; }
-            public string Username => "root";
-            public string Password { get; }
-            public bool Connected { get; set; }
-            public bool NewPanelHasYetToConnect { get; set; }
-            public Version FirmwareVersion => null;
-            public Dictionary<string, Guid> Peripherals => null;
-            public MessageEncoding MessageEncoding => MessageEncoding.Binary;
-            public bool UseWSAddressing => true;
-            public IControllerMessenger Messenger { get; set; }
-            public TClient GetClient<TClient>() where TClient : class, IClient => throw new NotSupportedException();
-            public TClient GetMtomClient<TClient>() where TClient : class, IClient => throw new NotSupportedException();
-            public bool HasClient<TClient>() where TClient : class, IClient => false;
-            public void OnConnected() { }
-            public void OnDisconnected(int errroCode) { }
-            public Task Connect(bool reset, bool socketErrorSent = false, bool reloadSettings = false) => Task.FromResult(0);
-            public void Disconnect() { }
-            public Task Download() => Task.FromResult(0);
-            public Task ResetAndDownload() => Task.FromResult(0);
-            public Task ResetSettings() => Task.FromResult(0);
-            public Task DownloadTimeSchedules() => Task.FromResult(0);
-            public Task SetDateTime() => Task.FromResult(0);
-            public void UpdateBaseInfo() { }
         }
     }
 }

@@ -20,17 +20,12 @@ namespace PriteTia.Communication.Tests
     {
         private readonly StringWriter _calls = new StringWriter();
         private readonly Server _standIn;
-        private readonly Controller _controller;
+        private readonly TestController _controller;
 
         public PacsClientTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _standIn = new Server(port, new DeviceState { Username = "root", Password = "pass" }, null, _calls);
-            _standIn.Start();
-            _controller = new Controller(new Uri("http://127.0.0.1:" + port + "/"));
+            _standIn = StandIn.Start(out var uri, _calls);
+            _controller = new TestController(uri, useWSAddressing: false);
         }
 
         public void Dispose()
@@ -75,37 +70,6 @@ namespace PriteTia.Communication.Tests
             public SmallBatchPacsClient(IAxisController controller) : base(controller) { }
 
             protected override int GetMaxListBatchSize() => 2;
-        }
-
-        private sealed class Controller : IAxisController
-        {
-            public Controller(Uri uri) { Uri = uri; }
-            public Guid UniqueKey { get; } = Guid.NewGuid();
-            public int Id => 1;
-            public string Name => "stand-in";
-            public Uri Uri { get; }
-            public string Username => "root";
-            public string Password => "pass";
-            public bool Connected { get; set; }
-            public bool NewPanelHasYetToConnect { get; set; }
-            public Version FirmwareVersion => new Version(1, 0);
-            public Dictionary<string, Guid> Peripherals { get; } = new Dictionary<string, Guid>();
-            public MessageEncoding MessageEncoding => MessageEncoding.Binary;
-            public bool UseWSAddressing => false;
-            public IControllerMessenger Messenger { get; set; }
-            public TClient GetClient<TClient>() where TClient : class, IClient => (TClient)Activator.CreateInstance(typeof(TClient), this);
-            public TClient GetMtomClient<TClient>() where TClient : class, IClient => GetClient<TClient>();
-            public bool HasClient<TClient>() where TClient : class, IClient => false;
-            public void OnConnected() { }
-            public void OnDisconnected(int errroCode) { }
-            public Task Connect(bool reset, bool socketErrorSent = false, bool reloadSettings = false) => Task.CompletedTask;
-            public void Disconnect() { }
-            public Task Download() => Task.CompletedTask;
-            public Task ResetAndDownload() => Task.CompletedTask;
-            public Task ResetSettings() => Task.CompletedTask;
-            public Task DownloadTimeSchedules() => Task.CompletedTask;
-            public Task SetDateTime() => Task.CompletedTask;
-            public void UpdateBaseInfo() { }
         }
     }
 }

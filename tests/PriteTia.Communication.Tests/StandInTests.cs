@@ -23,17 +23,12 @@ namespace PriteTia.Communication.Tests
     {
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
         private readonly Server _standIn;
-        private readonly StandInController _controller;
+        private readonly TestController _controller;
 
         public StandInTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _standIn = new Server(port, new DeviceState { Username = "root", Password = "pass" }, null, null);
-            _standIn.Start();
-            _controller = new StandInController(new Uri("http://127.0.0.1:" + port + "/"));
+            _standIn = StandIn.Start(out var uri);
+            _controller = new TestController(uri);
         }
 
         public void Dispose()
@@ -144,55 +139,6 @@ namespace PriteTia.Communication.Tests
             public void OnDisconnected(int errorCode) { }
             public void OnMessages(IEnumerable<NotificationMessage> messages) { }
             public void OnSocketTimeout(SocketException exception) { }
-        }
-
-        /// <summary>The controller as the wrappers and receivers see it.</summary>
-        private sealed class StandInController : IAxisController
-        {
-            public StandInController(Uri uri)
-            {
-                Uri = uri;
-            }
-
-            public ManualResetEventSlim ConnectedSignal { get; } = new ManualResetEventSlim();
-            public Guid UniqueKey { get; } = Guid.NewGuid();
-            public int Id => 1;
-            public string Name => "stand-in";
-            public Uri Uri { get; }
-            public string Username => "root";
-            public string Password => "pass";
-            public bool Connected { get; set; }
-            public bool NewPanelHasYetToConnect { get; set; }
-            public Version FirmwareVersion => new Version(1, 0, 0);
-            public Dictionary<string, Guid> Peripherals { get; } = new Dictionary<string, Guid>();
-            public MessageEncoding MessageEncoding => MessageEncoding.Binary;
-            public bool UseWSAddressing => true;
-            public IControllerMessenger Messenger { get; set; }
-            public TClient GetClient<TClient>() where TClient : class, IClient => (TClient)Activator.CreateInstance(typeof(TClient), this);
-            public TClient GetMtomClient<TClient>() where TClient : class, IClient => throw new NotSupportedException();
-            public bool HasClient<TClient>() where TClient : class, IClient => true;
-
-            public void OnConnected()
-            {
-                Connected = true;
-                ConnectedSignal.Set();
-            }
-
-            public ManualResetEventSlim DisconnectedSignal { get; } = new ManualResetEventSlim();
-
-            public void OnDisconnected(int errroCode)
-            {
-                Connected = false;
-                DisconnectedSignal.Set();
-            }
-            public Task Connect(bool reset, bool socketErrorSent = false, bool reloadSettings = false) => Task.FromResult(0);
-            public void Disconnect() { }
-            public Task Download() => Task.FromResult(0);
-            public Task ResetAndDownload() => Task.FromResult(0);
-            public Task ResetSettings() => Task.FromResult(0);
-            public Task DownloadTimeSchedules() => Task.FromResult(0);
-            public Task SetDateTime() => Task.FromResult(0);
-            public void UpdateBaseInfo() { }
         }
     }
 }
