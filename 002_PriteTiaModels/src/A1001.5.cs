@@ -1,12 +1,8 @@
-using Axis.Security.Encryption;
 using PriteTia.Communication;
 using PriteTia.Communication.AccessControl;
-using PriteTia.Communication.Devices;
-using PriteTia.Communication.HardwareDiagnostics;
 using Gurock.SmartInspect;
 using Newtonsoft.Json;
 using PrilaRio.dnaFusion;
-using PrilaRio.dnaFusion.Model.CardFormats;
 using System;
 using System.Globalization;
 using System.Linq;

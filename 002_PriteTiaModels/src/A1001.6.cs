@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using PriteTia.Communication;
 using PriteTia.Communication.AccessControl;
-using PriteTia.Communication.IO;
 using Gurock.SmartInspect;
 using MoreLinq;
 using Newtonsoft.Json;

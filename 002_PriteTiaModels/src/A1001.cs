@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using PriteTia.Communication;
 using PriteTia.Communication.AccessControl;
 using PriteTia.Communication.Clients;
-using PriteTia.Communication.Doors;
 using PriteTia.Communication.IdPointAxis;
 using PriteTia.Communication.IoConf;
 using PrilaRio.dnaFusion;

@@ -3,11 +3,9 @@ namespace PriteTia.Models
     using Communication;
     using Communication.AccessControl;
     using Communication.Clients;
-    using Communication.DoorM;
     using Communication.IdPoint;
     using Communication.IdPointAxis;
     using Communication.IoConf;
-    using Communication.Shared;
     using Telerik.OpenAccess;
 
     using Gurock.SmartInspect;

@@ -5,16 +5,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using PriteTia.Communication;
 using PriteTia.Communication.Clients;
-using PriteTia.Communication.DataModel;
-using PriteTia.Communication.Domain;
 using PriteTia.Communication.IdPointAxis;
 using PriteTia.Communication.IdPoint;
 using PriteTia.Communication.AccessControl;
-using PriteTia.Communication.Common;
-using PriteTia.Communication.Digital;
 using PriteTia.Communication.Schedule;
 using PriteTia.Communication.IoConf;
-using PriteTia.Communication.Video;
 using Newtonsoft.Json;
 using PrilaRio.dnaFusion;
 

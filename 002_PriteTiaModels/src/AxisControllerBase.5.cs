@@ -4,16 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.ServiceModel;
 using Newtonsoft.Json;
-using PriteTia.Models.Utility;
 using PriteTia.Communication;
 using PriteTia.Communication.AccessControl;
 using PriteTia.Communication.Clients;
 using PriteTia.Communication.Device;
 using PriteTia.Communication.IoConf;
-using PriteTia.Communication.Network;
-using PriteTia.Communication.Remote;
-using PriteTia.Communication.Security.PrilaRio;
-using PriteTia.Communication.Security.PrilaRio.PrilaRio;
 
 namespace PriteTia.Models {
     public abstract partial class AxisControllerBase<T> : NameTokenModel<string>, IAxisController where T : IControllerMessenger{

@@ -8,14 +8,11 @@ using System.Net.NetworkInformation;
 using System.ServiceModel.Channels;
 using System.Security.Cryptography;
 
-using PriteTia.Linq;
 using PriteTia.Communication;
 using PriteTia.Communication.Device;
 using PriteTia.Communication.Event;
 using PriteTia.Communication.Clients;
 using PriteTia.Communication.Schedule;
-using PriteTia.Communication.Security;
-using PriteTia.Communication.Discovery;
 
 using PrilaRio.dnaFusion;
 using Gurock.SmartInspect;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 
 using PriteTia.Communication;
 using PriteTia.Communication.Clients;
-using PriteTia.Communication.Configuration;
 using PriteTia.Communication.Device;
 
 namespace PriteTia.Models

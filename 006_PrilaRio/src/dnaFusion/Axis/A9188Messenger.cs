@@ -18,9 +18,9 @@ namespace PrilaRio.dnaFusion.Axis
     /// Messenger for an A9188 controller. It reports connection status and events, handles firmware
     /// upgrade requests, and exposes UI commands that only queue messages for the panel.
     /// </summary>
-    internal class A9188Messenger : BaseMessenger<A9188<A9188Messenger>>
+    internal class A9188Messenger : BaseMessenger<A1001<A9188Messenger>>
     {
-        public A9188Messenger(A9188<A9188Messenger> controller)
+        public A9188Messenger(A1001<A9188Messenger> controller)
             : base(controller)
         {
         }

@@ -14,7 +14,7 @@ namespace PrilaRio.dnaFusion.Axis
         /// </summary>
         public ControlSubOptions()
         {
-            Name = "PrilaRio.dnaFusion.Flex";
+            Name = "PrilaRio.dnaFusion.Axis";
             Timeout = 5000;
         }
         [Option('n', "name", HelpText="Name of the service to control")]

@@ -8,7 +8,6 @@ using System.Windows;
 using CommandLine;
 using Gurock.SmartInspect;
 using Gurock.SmartInspect.DebugTrace;
-using PrilaRio.dnaFusion.Axis.Logic;
 using System.Security.Principal;
 using PrilaRio.Interfaces;
 using PrilaRio.LocalCache;
@@ -81,13 +80,7 @@ namespace PrilaRio.dnaFusion.Axis
                             if (!mutexAvailable)
                                 return;
 
-                            var app = new App();
-                            app.InitializeComponent();
-
-                            app.MainWindow = new Window1();
-                            app.MainWindow.Show();
-
-                            app.Run();
+                            RunDesktop();
                         }
                         else
                         {
@@ -117,7 +110,8 @@ namespace PrilaRio.dnaFusion.Axis
             {
                 Gurock.SmartInspect.SiAuto.Main.LogException(ex);
 
-                MessageBox.Show(ex.Message);
+                if (Environment.UserInteractive)
+                    ShowMessage(ex.Message);
             }
             finally 
             {
@@ -125,6 +119,24 @@ namespace PrilaRio.dnaFusion.Axis
 
                 Gurock.SmartInspect.SiAuto.Main.LeaveProcess(SI_PROCESS_NAME);                
             }
+        }
+
+        // The desktop path's WPF lines stand in methods of their own: Mono has no WPF, and a method
+        // that names a WPF type fails before its first line, so the service path never calls them.
+        static void RunDesktop()
+        {
+            var app = new App();
+            app.InitializeComponent();
+
+            app.MainWindow = new Window1();
+            app.MainWindow.Show();
+
+            app.Run();
+        }
+
+        static void ShowMessage(string message)
+        {
+            MessageBox.Show(message);
         }
 
         static bool IsMutexAvailable(Mutex mutex)
