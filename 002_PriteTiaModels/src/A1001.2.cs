@@ -62,7 +62,7 @@ namespace PriteTia.Models
                     var cardFormat = context.dboAxisControllerCardFormats.Where(p => p.Controller == UniqueKey).Select(p => p.CardFormatID.ToString()).ToArray();
                     if (!cardFormat.Any())
                     {
-                        var communicatingIdPoints = await GetIdDataConfigurations();
+                        var communicatingIdPoints = await GetIdDataConfigurationAsync();
                         cardFormat = communicatingIdPoints.DistinctBy(p => p.CardFormatID).Select(p => p.CardFormatID.ToString()).ToArray();
                     }
 
@@ -184,9 +184,9 @@ namespace PriteTia.Models
                     if (mode != null)
                     {
                         var accessPoints = BuildAccessPoint(a1001Door, AuthenticationProfileForDoorMode(mode.Value)).ToArray();
-                        await AddAccessPoint(accessPoints);
+                        await AddAccessControllerAsync(accessPoints);
                         // This runs after AddAccessPoint, so a throw there skips it.
-                        AddToRexEnablerProfile(accessPoints);
+                        DisableAccessPoints(accessPoints);
                     }
 
                     // Fire alarm override configured ? Set correct configuration for the access policy

@@ -21,6 +21,9 @@ namespace PriteTia.Models
     using Telerik.Windows.Controls.ScheduleView;
 
     using session = Gurock.SmartInspect.Session;
+    using AccessControl = PriteTia.Communication.AccessControl;
+    using DoorControl = PriteTia.Communication.DoorControl;
+    using DoorControlAxis = PriteTia.Communication.DoorControlAxis;
 
     /// <summary>
     /// PriteTia

@@ -83,6 +83,7 @@ namespace PriteTia.Models
             SiSession.LeaveMethod(Level.Debug, this, nameof(DownloadCredentials));
         }
 
+#if REPEATS
         /// <summary>
         /// Read the keycards from the database and download them to the panel
         /// </summary>
@@ -113,6 +114,7 @@ namespace PriteTia.Models
             }
             SiSession.LeaveMethod(Level.Debug, this, nameof(DownloadCredentials));
         }
+#endif
         #endregion
 
     }

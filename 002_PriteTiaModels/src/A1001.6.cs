@@ -17,7 +17,7 @@ namespace PriteTia.Models
         /// Pushes every keycard that holds a level on one of this controller's doors to the
         /// controller, then drops controller credentials not in that set.
         /// </summary>
-        private async Task DownloadCredentials(DNAFusionDbContext context)
+        public async Task DownloadCredentials(DNAFusionDbContext context)
         {
             SiSession.EnterMethod(Level.Debug, this, "DownloadCredentials");
             IQueryable<Guid?> levels = context.dboAxisDoors.Where(p => p.Controller == UniqueKey).SelectMany(p => p.AccessLevels).Select(p => p.LevelKey);

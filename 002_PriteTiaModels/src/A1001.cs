@@ -13,8 +13,24 @@ namespace PriteTia.Models
 {
     public partial class A1001<T> : AxisControllerBase<T> where T : IControllerMessenger
     {
+        /// <summary>The token of the access profile whose policies keep REX-enabled access points open.</summary>
+        private const string RexEnablerAccessProfile = "rexEnablerAccessProfile";
+
+        public A1001(Guid uniqueKey) : base(uniqueKey)
+        {
+        }
+
+        public A1001(DNAFusionDbContext context, dboAxisController controller) : base(context, controller)
+        {
+        }
+
+        public override PanelType PanelType => PanelType.A1001;
+
+        public override Version MinimumFirmwareVersion => new Version(1, 0);
+
         #region Add door with reader in point
 
+#if REPEATS
         public async Task SetDoor(Guid uniqueKey, DNADoorMode? mode = null)
         {
             // Get information
@@ -61,6 +77,7 @@ namespace PriteTia.Models
             await SetAccessPoint(GetClient<PacsClient>(), accessPoints);
 
         }
+#endif
 
         #endregion
 
@@ -68,7 +85,7 @@ namespace PriteTia.Models
 
         public async Task AddAccessControllerAsync(IEnumerable<AccessPoint> accessPoints)
         {
-            var accessController = await GetAccessController(null);
+            var accessController = await GetDeviceToken(null);
             // Nothing is changed when the controller reports no access controller.
             if (accessController == null)
                 return;

@@ -45,9 +45,9 @@ namespace PriteTia.Models
                 // to an empty state rather than left as it was.
                 if (!doors.Any())
                 {
-                    await this.AddAccessPoints(accessPoints);
+                    await this.AddAccessControllerAsync(accessPoints);
 
-                    await this.RemoveFromRexEnablerProfile(new AccessPoint[0]);
+                    await this.EnableAccessPoints(new AccessPoint[0]);
 
                     return;
                 }
@@ -59,7 +59,7 @@ namespace PriteTia.Models
                 // configured with an empty format list.
                 if (!cardFormats.Any())
                 {
-                    var response = await this.GetIdDataConfigurations();
+                    var response = await this.GetIdDataConfigurationAsync();
 
                     cardFormats = response.Select(x => x.Id.ToString()).ToArray();
                 }
@@ -215,9 +215,9 @@ namespace PriteTia.Models
 
                 // Access points are registered once, after the loop, so a door that failed part
                 // way through is never among them.
-                await this.AddAccessPoints(accessPoints);
+                await this.AddAccessControllerAsync(accessPoints);
 
-                this.AddToRexEnablerProfile(accessPoints);
+                this.DisableAccessPoints(accessPoints);
 
                 if (fireAlarms.Any())
                 {

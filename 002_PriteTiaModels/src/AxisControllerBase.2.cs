@@ -20,6 +20,7 @@ namespace PriteTia.Models
     public abstract partial class AxisControllerBase<T> : NameTokenModel<string>, IAxisController
         where T : IControllerMessenger
     {
+#if REPEATS
         protected async Task<IEnumerable<IoAssignmentError>> SetIoAssignment(
             IEnumerable<IoAssignment> assignments,
             IoConfClient wrapper = null)
@@ -56,6 +57,7 @@ namespace PriteTia.Models
                     .ToList()
                 : new List<IoAssignmentError>();
         }
+#endif
         
 
         #region Slim Integration
@@ -104,6 +106,7 @@ namespace PriteTia.Models
             }
         }
 
+#if REPEATS
         /// <summary>
         /// Insert the secret profiles needed to manage the cards on this account.
         /// </summary>
@@ -598,6 +601,7 @@ namespace PriteTia.Models
 
             return configurationResult;
         }
+#endif
         #endregion
 
         #region Time Schedule management
@@ -649,6 +653,7 @@ namespace PriteTia.Models
             }
         }
         
+#if REPEATS
         /// <summary>
         /// Sends a schedule to be written to the device
         /// </summary>
@@ -691,6 +696,7 @@ namespace PriteTia.Models
             params Schedule[] schedules) =>
                 (await wrapper.SetSchedulesAsync(schedules)).SetSchedulesResult.Select(tuple => tuple.Token).ToList();
 
+#endif
         /// <summary>
         /// Removes a schedule from the device and the database.
         /// </summary>
@@ -750,6 +756,7 @@ namespace PriteTia.Models
             }
         }
 
+#if REPEATS
         /// <summary>
         /// Retrieve the time schedules from the device, write to database, and load this object
         /// </summary>
@@ -818,6 +825,7 @@ namespace PriteTia.Models
             // paired.
             SiSession.LeaveMethod(Gurock.SmartInspect.Level.Debug, this, "DownloadTimeSchedules");
         }
+#endif
         #endregion
     }
 }

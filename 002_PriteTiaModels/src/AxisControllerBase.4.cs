@@ -12,13 +12,14 @@ using PriteTia.Communication.IoConf;
 using PriteTia.Communication.ServiceModel;
 using Gurock.SmartInspect;
 using DateTime = System.DateTime;
+using DeviceClient = PriteTia.Communication.Clients.DeviceClient;
 using TimeZone = PriteTia.Communication.Device.TimeZone;
 
 namespace PriteTia.Models
 {
     public abstract partial class AxisControllerBase<T> : NameTokenModel<string>, IAxisController where T : IControllerMessenger
     {
-        public async Task DownloadStoredEvents(EventLoggerClient wrapper = null)
+        public async Task DownloadStoredEventsNotification(EventLoggerClient wrapper = null)
         {
             SiSession.EnterMethod();
 
@@ -139,6 +140,7 @@ namespace PriteTia.Models
             }
         }
 
+#if REPEATS
         public async Task ResetAndDownload()
         {
             SiSession.EnterMethod();
@@ -173,6 +175,7 @@ namespace PriteTia.Models
 
             SiSession.LeaveMethod();
         }
+#endif
 
         public virtual async Task Synchronise()
         {
@@ -190,6 +193,7 @@ namespace PriteTia.Models
             return match == null ? string.Empty : match.DeviceUUID;
         }
 
+#if REPEATS
         public async Task<GetDeviceInformationResponse> GetDeviceInformation(DeviceClient wrapper = null)
         {
             var client = wrapper ?? GetClient<DeviceClient>();
@@ -197,5 +201,6 @@ namespace PriteTia.Models
 
             return information;
         }
+#endif
     }
 }

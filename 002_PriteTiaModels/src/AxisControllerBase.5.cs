@@ -9,6 +9,7 @@ using PriteTia.Communication.AccessControl;
 using PriteTia.Communication.Clients;
 using PriteTia.Communication.Device;
 using PriteTia.Communication.IoConf;
+using DeviceClient = PriteTia.Communication.Clients.DeviceClient;
 
 namespace PriteTia.Models {
     public abstract partial class AxisControllerBase<T> : NameTokenModel<string>, IAxisController where T : IControllerMessenger{

@@ -9,6 +9,7 @@ using PriteTia.Communication.Clients;
 using PriteTia.Communication.IdPointAxis;
 using PriteTia.Communication.IoConf;
 using PriteTia.Models;
+using IdData = PriteTia.Communication.IdPointAxis.IdData;
 
 namespace PriteTia.Models {
     /// <summary>

@@ -113,7 +113,7 @@ namespace PriteTia.Models
             SiSession.LeaveMethod(Level.Debug, this, "DownloadTimeSchedules");
         }
 
-        public async Task<SupportedFirmwareUpgradeModes> GetSupportedFirmwareUpgradeModesAsync()
+        public async Task<SupportedFirmwareUpgradeModes> GetSupportedFirmwareUpgradeModes()
         {
             // Get the device capabilities
             var capabilities = await GetCapabilities(
@@ -162,7 +162,7 @@ namespace PriteTia.Models
             return new SupportedFirmwareUpgradeModes();
         }
 
-        protected async Task<byte[]> UpgradeFirmware(string firmware)
+        protected async Task<byte[]> UpgradeFirmwareVapix(string firmware)
         {
             // Build the device upgrade URI.
             var deviceUriBuilder = new UriBuilder(Uri);

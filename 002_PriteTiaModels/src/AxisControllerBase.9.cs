@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using PriteTia.Communication;
 using PriteTia.Communication.Clients;
 using PriteTia.Communication.Device;
+using DeviceClient = PriteTia.Communication.Clients.DeviceClient;
 
 namespace PriteTia.Models
 {

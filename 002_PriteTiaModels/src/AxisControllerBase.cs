@@ -14,12 +14,16 @@ using PriteTia.Communication.ServiceModel;
 using PriteTia.Extensions;
 using Gurock.SmartInspect;
 using PrilaRio.dnaFusion;
+using DateTime = System.DateTime;
+using DeviceClient = PriteTia.Communication.Clients.DeviceClient;
 
 namespace PriteTia.Models
 {
 	public abstract partial class AxisControllerBase<T> : NameTokenModel<String>, IAxisController where T : IControllerMessenger
 	{
+#if REPEATS
 		private const String IsOurPanelProfileKey = "f281883ca55c4935a9bdec2a01def74f";
+#endif
 		private readonly Dictionary<Type, Lazy<IClient>> _clients = new Dictionary<Type, Lazy<IClient>>();
 		private readonly IEventReceiver _eventReceiver;
 		private int _id;
@@ -52,13 +56,13 @@ namespace PriteTia.Models
 			TimeScheduleSet = 0;
 			HolidaySet = 0;
 
-			SiSession = new Session(SiAuto.Si, $"{GetTypeName()} - {(String.IsNullOrEmpty(Name) ? UniqueKey.ToString("b") : Name)}");
+			SiSession = new Session(SiAuto.Si, $"{this.GetTypeName()} - {(String.IsNullOrEmpty(Name) ? UniqueKey.ToString("b") : Name)}");
 
 			LoadControllerFromDatabase(uniqueKey);
 
 			if (!String.IsNullOrEmpty(Name))
 			{
-				SiSession.Name = $"{GetTypeName()} - {Name}";
+				SiSession.Name = $"{this.GetTypeName()} - {Name}";
 			}
 
 			CreateClients();
@@ -89,7 +93,7 @@ namespace PriteTia.Models
 			Id = controller.ID.GetValueOrDefault(0);
 			LastEvent = controller.LastEvent;
 
-			SiSession = new Session(SiAuto.Si, $"{GetTypeName()} - {(String.IsNullOrEmpty(Name) ? UniqueKey.ToString("b") : Name)}");
+			SiSession = new Session(SiAuto.Si, $"{this.GetTypeName()} - {(String.IsNullOrEmpty(Name) ? UniqueKey.ToString("b") : Name)}");
 
 			try
 			{
@@ -939,6 +943,7 @@ namespace PriteTia.Models
 			}
 		}
 
+#if REPEATS
 		public async Task SetDateTime(DNAFusionDbContext context)
 		{
 			dboAxisController controller = await Task.Run(() => context.dboAxisControllers.FirstOrDefault(p => p.UniqueKey == UniqueKey));
@@ -983,6 +988,7 @@ namespace PriteTia.Models
 				}
 			});
 		}
+#endif
 
 		/// <summary>
 		/// Order matters. Events are stopped under privilege management, then profiles are reset
@@ -1126,7 +1132,7 @@ namespace PriteTia.Models
 		/// The client passed in, or the one created here, is disposed once the call returns. The
 		/// same applies to the helpers below.
 		/// </summary>
-		protected async Task<String> GetDeviceUuid(PacsAxisClient wrapper = null)
+		protected async Task<String> GetDeviceUuid(DeviceClient wrapper = null)
 		{
 			using (wrapper = wrapper ?? CreateClient<DeviceClient>())
 			{
@@ -1150,6 +1156,7 @@ namespace PriteTia.Models
 			}
 		}
 
+#if REPEATS
 		protected async Task<DeviceServiceCapabilities> GetServiceCapabilities(DeviceClient wrapper = null)
 		{
 			using (wrapper = wrapper ?? CreateClient<DeviceClient>())
@@ -1157,6 +1164,7 @@ namespace PriteTia.Models
 				return await wrapper.GetServiceCapabilities();
 			}
 		}
+#endif
 
 		protected async Task<IEnumerable<IoAssignment>> GetIoAssignment(IoConfClient wrapper = null)
 		{

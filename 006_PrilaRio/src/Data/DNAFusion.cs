@@ -3,6 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -59,7 +62,7 @@ namespace PrilaRio.dnaFusion
                 if (_file == null)
                     _file = File.Exists(FileName) ? JObject.Parse(File.ReadAllText(FileName)) : new JObject();
                 var rows = _file[name]?.ToObject<List<T>>(Serializer) ?? new List<T>();
-                _tables[name] = table = new DbTable<T>(rows);
+                _tables[name] = table = new DbTable<T>(rows, this);
             }
             return (DbTable<T>)table;
         }
@@ -78,6 +81,18 @@ namespace PrilaRio.dnaFusion
             _file = file;
         }
 
+        public void Save() => SaveChanges();
+
+        public Task SaveChangesAsync() => Task.Run(() => SaveChanges());
+
+        /// <summary>Adds the row to the table of its type that this context has opened, unless it is there.</summary>
+        public void Add<T>(T row)
+        {
+            var table = _tables.Values.OfType<DbTable<T>>().First();
+            if (!table.Contains(row))
+                table.Add(row);
+        }
+
         public void Dispose()
         {
         }
@@ -89,24 +104,45 @@ namespace PrilaRio.dnaFusion
     }
 
     /// <summary>A table: the rows held in a list, queried with LINQ.</summary>
-    public class DbTable<T> : IDbTable, IEnumerable<T>
+    public class DbTable<T> : IDbTable, IQueryable<T>
     {
         private readonly List<T> _rows;
+        private readonly DNAFusionDbContext _context;
 
-        public DbTable(List<T> rows)
+        public DbTable(List<T> rows, DNAFusionDbContext context)
         {
             _rows = rows;
+            _context = context;
+            foreach (var row in rows.OfType<IDbRow>())
+                row.Context = context;
         }
 
         IEnumerable IDbTable.Rows => _rows;
 
-        public void Add(T row) => _rows.Add(row);
+        public Type ElementType => typeof(T);
+
+        public Expression Expression => _rows.AsQueryable().Expression;
+
+        public IQueryProvider Provider => _rows.AsQueryable().Provider;
+
+        public void Add(T row)
+        {
+            if (row is IDbRow dbRow)
+                dbRow.Context = _context;
+            _rows.Add(row);
+        }
 
         public bool Remove(T row) => _rows.Remove(row);
 
         public IEnumerator<T> GetEnumerator() => _rows.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => _rows.GetEnumerator();
+    }
+
+    /// <summary>A row that follows its navigations through the context it was read in.</summary>
+    public interface IDbRow
+    {
+        DNAFusionDbContext Context { get; set; }
     }
 
     /// <summary>A site setting: a value stored under a key (for example "KONE") and a name.</summary>
