@@ -1,10 +1,25 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
+using PriteTia.Communication;
+using PriteTia.Communication.IoConf;
 
 namespace PrilaRio.dnaFusion
 {
+    public static partial class DNAFusion
+    {
+        /// <summary>Whether controller events come by RTSP: the media parser that receives them is installed.</summary>
+        public static bool UsingRtsp => EventReceiverRtsp.IsInstalled();
+
+        /// <summary>The IO assignments an IO profile holds.</summary>
+        public static Task<IoAssignment[]> GetAssignments(IoCardProfile profile)
+        {
+            return Task.FromResult(profile.Assignments ?? new IoAssignment[0]);
+        }
+    }
+
     /// <summary>The tables the controller models read and write.</summary>
     public partial class DNAFusionDbContext
     {
@@ -179,5 +194,6 @@ namespace PrilaRio.dnaFusion
     {
         public string ProfileName { get; set; }
         public int PanelType { get; set; }
+        public IoAssignment[] Assignments { get; set; }
     }
 }
