@@ -85,3 +85,46 @@ namespace PriteTia.Models
         }
     }
 }
+
+namespace PriteTia.Models
+{
+    using System.Collections.Generic;
+    using PriteTia.Communication;
+    using PriteTia.Communication.AccessControl;
+    using PriteTia.Communication.AccessControlAxis;
+    using PriteTia.Communication.Schedule;
+
+    /// <summary>The panel-wide steps and defaults that a reset uses.</summary>
+    public static class Device
+    {
+        /// <summary>The name of the IO profile a panel type gets on reset (a row of IoCardProfiles).</summary>
+        public static string GetDefaultIoProfile(PanelType panelType) => $"{panelType} default";
+
+        /// <summary>The name of the profile for a panel type's second IO module.</summary>
+        public static string GetDefaultSecondIoProfile(PanelType panelType) => $"{panelType} second default";
+
+        /// <summary>Runs a step that changes what the panel holds.</summary>
+        public static Task EnsurePriviledgeManagement(IAxisController controller, Func<Task> step) => step();
+
+        /// <summary>The site keeps no reservations of a panel's IO, so there is nothing to reserve.</summary>
+        public static Task ReserveAll(IAxisController controller) => Task.FromResult(0);
+    }
+
+    /// <summary>The schedules a panel holds from the factory.</summary>
+    public static class AxisStock
+    {
+        public static readonly Schedule[] Schedules = { new Schedule { token = "standard_always", Name = "Always" } };
+
+        /// <summary>Factory schedules that the site does not use, so they may be removed.</summary>
+        public static readonly List<string> UnusedSchedules = new List<string>();
+    }
+
+    public abstract partial class AxisControllerBase<T>
+    {
+        /// <summary>The access controller configuration of this controller.</summary>
+        protected bool AccessControllerUniqueKeyConstraint(AccessControllerConfiguration configuration) => configuration.token == Token;
+
+        /// <summary>The access controller that is this controller.</summary>
+        protected bool IsOwnController(AccessController controller) => controller.token == Token;
+    }
+}

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using PriteTia.Communication;
 using PriteTia.Communication.IoConf;
+using PriteTia.Communication.ServiceModel;
 
 namespace PrilaRio.dnaFusion
 {
@@ -20,6 +21,27 @@ namespace PrilaRio.dnaFusion
         }
     }
 
+    /// <summary>Keeps events that a controller logged in the site database.</summary>
+    public static class SimpleLogger
+    {
+        /// <summary>Adds a row per event to the context (the caller saves it) and says how many.</summary>
+        public static string EventsFromJsonObjects(DNAFusionDbContext context, IEnumerable<NotificationMessage> notifications)
+        {
+            var count = 0;
+            foreach (var notification in notifications)
+            {
+                context.dboAxisEvents.Add(new dboAxisEvent
+                {
+                    TimeStamp = notification.TimeStamp,
+                    Topic = notification.XmlPath,
+                    Properties = notification.Properties
+                });
+                count++;
+            }
+            return $"{count} events stored";
+        }
+    }
+
     /// <summary>The tables the controller models read and write.</summary>
     public partial class DNAFusionDbContext
     {
@@ -32,6 +54,7 @@ namespace PrilaRio.dnaFusion
         public DbTable<dboTimeSchedule> dboTimeSchedules => Table<dboTimeSchedule>(nameof(dboTimeSchedules));
         public DbTable<dboAxisTimeSchedule> dboAxisTimeSchedule => Table<dboAxisTimeSchedule>(nameof(dboAxisTimeSchedule));
         public DbTable<IoCardProfile> IoCardProfiles => Table<IoCardProfile>(nameof(IoCardProfiles));
+        public DbTable<dboAxisEvent> dboAxisEvents => Table<dboAxisEvent>(nameof(dboAxisEvents));
     }
 
     /// <summary>A controller (panel) of the site; its IO points are kept in the row.</summary>
@@ -195,5 +218,13 @@ namespace PrilaRio.dnaFusion
         public string ProfileName { get; set; }
         public int PanelType { get; set; }
         public IoAssignment[] Assignments { get; set; }
+    }
+
+    /// <summary>An event a controller logged, as fetched from its event log.</summary>
+    public class dboAxisEvent
+    {
+        public DateTime TimeStamp { get; set; }
+        public string Topic { get; set; }
+        public Dictionary<string, string> Properties { get; set; }
     }
 }
