@@ -696,7 +696,6 @@ namespace PriteTia.Models
             params Schedule[] schedules) =>
                 (await wrapper.SetSchedulesAsync(schedules)).SetSchedulesResult.Select(tuple => tuple.Token).ToList();
 
-#endif
         /// <summary>
         /// Removes a schedule from the device and the database.
         /// </summary>
@@ -756,7 +755,6 @@ namespace PriteTia.Models
             }
         }
 
-#if REPEATS
         /// <summary>
         /// Retrieve the time schedules from the device, write to database, and load this object
         /// </summary>

@@ -201,6 +201,10 @@ namespace PrilaRio.dnaFusion
     /// <summary>A time schedule of the site, in a schedule set; Mode 2 rows are sent to controllers.</summary>
     public class dboTimeSchedule
     {
+        public int TimeScheduleID { get; set; }
+        public string StartTime { get; set; }
+        public string EndTime { get; set; }
+        public string Days { get; set; }
         public int TimeScheduleSet { get; set; }
         public int Mode { get; set; }
         public string Description { get; set; }
