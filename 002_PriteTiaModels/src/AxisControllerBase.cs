@@ -92,6 +92,7 @@ namespace PriteTia.Models
 			HolidaySet = controller.HolidaySet.GetValueOrDefault(0);
 			Id = controller.ID.GetValueOrDefault(0);
 			LastEvent = controller.LastEvent;
+			Peripherals = controller.Peripherals.GroupBy(p => p.Name).ToDictionary(p => p.Key, p => p.First().UniqueKey);
 
 			SiSession = new Session(SiAuto.Si, $"{this.GetTypeName()} - {(String.IsNullOrEmpty(Name) ? UniqueKey.ToString("b") : Name)}");
 
@@ -112,7 +113,7 @@ namespace PriteTia.Models
 			Messenger = (T)Activator.CreateInstance(typeof(T), this);
 		}
 
-		public Dictionary<String, Guid> Peripherals { get; protected set; }
+		public Dictionary<String, Guid> Peripherals { get; protected set; } = new Dictionary<String, Guid>();
 
 		public String Address
 		{
@@ -571,6 +572,7 @@ namespace PriteTia.Models
 				Token = controller.Token;
 				Id = controller.ID.GetValueOrDefault(0);
 				LastEvent = controller.LastEvent;
+				Peripherals = controller.Peripherals.GroupBy(p => p.Name).ToDictionary(p => p.Key, p => p.First().UniqueKey);
 
 				LoadTimeSchedulesFromDatabase(context, controller);
 			}

@@ -222,15 +222,7 @@ namespace PriteTia.Models
             {
                 Action action = () => handler(this, new PropertyChangedEventArgs(propertyName));
 
-                // System calls repaint on UI thread so go async on that rather than sending to background worker.
-                if (Application.Current.Dispatcher.CheckAccess())
-                {
-                    action();
-                }
-                else
-                {
-                    Application.Current.Dispatcher.BeginInvoke(action);
-                }
+                RaiseOnDispatcher(action);
             }
             // Skipped while updating; EndUpdate does not run it again.
             if (validate && !IsUpdating)
@@ -240,6 +232,23 @@ namespace PriteTia.Models
                 {
                     throw new ValidationException(error);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Runs on the UI thread. Kept apart so that a setter with no listeners never loads WPF,
+        /// which a service under Mono does not have.
+        /// </summary>
+        private static void RaiseOnDispatcher(Action action)
+        {
+            // System calls repaint on UI thread so go async on that rather than sending to background worker.
+            if (Application.Current.Dispatcher.CheckAccess())
+            {
+                action();
+            }
+            else
+            {
+                Application.Current.Dispatcher.BeginInvoke(action);
             }
         }
 
