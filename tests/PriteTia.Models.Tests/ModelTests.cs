@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
+using DoorControllerStandIn;
 using PrilaRio.dnaFusion;
 using PriteTia.Communication;
 using PriteTia.Communication.IoConf;
@@ -83,6 +86,45 @@ namespace PriteTia.Models.Tests
                 var model = new A1001<Messenger>(context, context.dboAxisControllers.Single());
                 Assert.Equal("Front", model.Name);
                 Assert.Equal(Reader, model.Peripherals["Reader1"]);
+            }
+        }
+
+        [Fact]
+        public async Task DownloadCredentials_SendsTheCardsOfTheDoorsLevels_InBatches()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var calls = new StringWriter();
+            var server = new Server(port, new DeviceState { Username = "root", Password = "pass" }, null, calls);
+            server.Start();
+            try
+            {
+                using (var context = DNAFusion.DbContext())
+                {
+                    var row = context.dboAxisControllers.Single();
+                    row.Address = $"http://127.0.0.1:{port}/";
+                    row.Username = "root";
+                    row.Password = "pass";
+                    var model = new A1001<Messenger>(context, row);
+
+                    await model.DownloadCredentials(context);
+                    var credential = Assert.Single(await model.GetCredentials());
+                    Assert.Equal("5", credential.token);
+                    Assert.Equal("1234", credential.IdData[0].Value);
+                    Assert.Equal(new[] { Level.ToString() }, credential.AccessProfile);
+
+                    var cards = Enumerable.Range(1, 5).Select(i => new PriteTia.Communication.AccessControl.Credential { token = "c" + i }).ToArray();
+                    var before = calls.ToString().Split('\n').Count(p => p.Contains("SetCredential"));
+                    Assert.Equal(5, (await model.SetCredentials(2, cards)).Count());
+                    // DownloadCredentials sent one batch; blocks of 2 of 5 cards are three more.
+                    Assert.Equal(before * 4, calls.ToString().Split('\n').Count(p => p.Contains("SetCredential")));
+                }
+            }
+            finally
+            {
+                server.Stop();
             }
         }
 
