@@ -124,7 +124,7 @@ namespace PrilaRio.dnaFusion.Axis
                 throw new FileNotFoundException("Firmware file not found (UpgradeFirmware)", command.Firmware);
             }
             // Awaited so that a failed upgrade faults the returned task.
-            await Controller.UpgradeFirmware(command.Firmware);
+            await Controller.SendUpgradeRequest(command.Firmware);
         }
 
         #region Command Properties
