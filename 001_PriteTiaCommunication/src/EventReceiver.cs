@@ -16,8 +16,8 @@ namespace PriteTia.Communication
     /// Reads the controller's events through an ONVIF pull-point subscription: subscribes, pulls in a loop and
     /// renews before the subscription ends. Each non-empty pull becomes one batch for OnMessages. A failure is
     /// reported to the controller's messenger (a socket timeout as such, anything else as a disconnect) and the
-    /// subscription is made again after a pause; the first subscription that succeeds marks the controller
-    /// connected.
+    /// subscription is made again after a pause; the first subscription after Start (by then Download has set
+    /// Connected), or one while the controller is not connected, marks the controller connected.
     /// </summary>
     public class EventReceiver : IEventReceiver
     {
@@ -67,6 +67,7 @@ namespace PriteTia.Communication
 
         private void Receive(CancellationToken token)
         {
+            var announced = false;
             while (!token.IsCancellationRequested)
             {
                 try
@@ -78,8 +79,9 @@ namespace PriteTia.Communication
                     using (var manager = new SubscriptionManagerClient(_axisController, subscription.ReferenceId))
                     {
                         var terminationTime = subscription.TerminationTime;
-                        if (!_axisController.Connected)
+                        if (!announced || !_axisController.Connected)
                         {
+                            announced = true;
                             _session.LogMessage(string.Format("Listening for events on Access Controller '{0}' ({1}).", _axisController.Name, _axisController.Uri));
                             _axisController.OnConnected();
                         }

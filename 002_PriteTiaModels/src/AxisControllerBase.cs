@@ -1112,6 +1112,14 @@ namespace PriteTia.Models
 					{
 						return;
 					}
+
+					// The device's details, as the connected status reports them.
+					GetDeviceInformationResponse information = await GetDeviceInformation(wrapper);
+					Manufacturer = information.Manufacturer;
+					Model = information.Model;
+					FirmwareVersion = Version.TryParse(information.FirmwareVersion, out Version firmwareVersion) ? firmwareVersion : null;
+					SerialNumber = information.SerialNumber;
+					HardwareId = information.HardwareId;
 				}
 
 				Connected = true;

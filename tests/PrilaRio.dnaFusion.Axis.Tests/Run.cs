@@ -83,7 +83,8 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         public const string User = "root";
         public const string Password = "pass";
 
-        private static readonly string Output = Path.GetDirectoryName(typeof(DriverRun).Assembly.Location);
+        // CodeBase: the runner may run a shadow copy of this assembly, away from the driver's files.
+        private static readonly string Output = Path.GetDirectoryName(new Uri(typeof(DriverRun).Assembly.CodeBase).LocalPath);
 
         public DriverRun()
         {
