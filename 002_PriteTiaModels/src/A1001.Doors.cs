@@ -15,7 +15,7 @@ namespace PriteTia.Models
         /// <summary>Sends the door's schedule configuration (tokened by the door) to the controller.</summary>
         private async Task SetDoorSchedule(dboAxisDoor door, string schedule)
         {
-            var configuration = new DoorScheduleConfiguration { token = door.BuildDoor().token };
+            var configuration = new DoorScheduleConfiguration { token = door.DoorToken() };
             await GetClient<DoorConfigurationClient>().SetDoorScheduleConfigurationAsync(configuration);
         }
 
@@ -25,7 +25,7 @@ namespace PriteTia.Models
         /// <summary>The door's access points: one in through its reader, and one out when it has a reader out.</summary>
         private IEnumerable<AccessPoint> BuildAccessPoint(dboAxisDoor door, string authenticationProfile)
         {
-            var doorToken = door.BuildDoor().token;
+            var doorToken = door.DoorToken();
             yield return new AccessPoint { token = doorToken + "_in", Name = door.Name + " in", Entity = doorToken, Enabled = true, AuthenticationProfileToken = authenticationProfile };
             if (door.ReaderOut.HasValue)
                 yield return new AccessPoint { token = doorToken + "_out", Name = door.Name + " out", Entity = doorToken, Enabled = true, AuthenticationProfileToken = authenticationProfile };

@@ -18,10 +18,10 @@ namespace PriteTia.Models
     public static class DoorBuilder
     {
         public static Door BuildDoor(this dboAxisDoor door) =>
-            new Door { token = Token(door.UniqueKey), Name = door.Name, DoorType = "pt:Door" };
+            new Door { token = door.DoorToken(), Name = door.Name, DoorType = "pt:Door" };
 
         public static DoorConfiguration BuildDoorConfiguration(this dboAxisDoor door) =>
-            new DoorConfiguration { token = Token(door.UniqueKey) };
+            new DoorConfiguration { token = door.DoorToken() };
 
         public static IdPoint BuildReader(this dboAxisDoor door, dboAxisIoInfo reader) =>
             new IdPoint { token = Token(reader?.UniqueKey), Name = reader?.Name ?? door.Name };
@@ -67,6 +67,9 @@ namespace PriteTia.Models
             var names = new HashSet<string>(assigned.Select(p => p.IoName));
             return (current ?? new IoAssignment[0]).Where(p => !names.Contains(p.IoName)).Concat(assigned).ToArray();
         }
+
+        /// <summary>The token the door, its configuration and its schedule have on the controller.</summary>
+        public static string DoorToken(this dboAxisDoor door) => Token(door.UniqueKey);
 
         private static string Token(Guid? key) => key?.ToString("N");
     }

@@ -108,10 +108,12 @@ namespace PrilaRio.dnaFusion
     {
         private readonly List<T> _rows;
         private readonly DNAFusionDbContext _context;
+        private readonly IQueryable<T> _query;
 
         public DbTable(List<T> rows, DNAFusionDbContext context)
         {
             _rows = rows;
+            _query = rows.AsQueryable();
             _context = context;
             foreach (var row in rows.OfType<IDbRow>())
                 row.Context = context;
@@ -121,9 +123,9 @@ namespace PrilaRio.dnaFusion
 
         public Type ElementType => typeof(T);
 
-        public Expression Expression => _rows.AsQueryable().Expression;
+        public Expression Expression => _query.Expression;
 
-        public IQueryProvider Provider => _rows.AsQueryable().Provider;
+        public IQueryProvider Provider => _query.Provider;
 
         public void Add(T row)
         {
