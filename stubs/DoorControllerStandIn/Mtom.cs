@@ -36,8 +36,34 @@ namespace DoorControllerStandIn
                 contentType = Encoding.ASCII.GetString(body, 0, headerEnd).Split(new[] { "\r\n" }, StringSplitOptions.None)
                     .Where(h => h.StartsWith("Content-Type:", StringComparison.OrdinalIgnoreCase)).Select(h => h.Substring(13).Trim()).First();
             }
-            var boundary = Encoding.ASCII.GetBytes("--" + Parameter(contentType, "boundary"));
             var start = Parameter(contentType, "start");
+            var parts = Parts(contentType, body);
+            string Id(Dictionary<string, string> headers) => headers.TryGetValue("content-id", out var id) ? id.Trim('<', '>') : null;
+            var root = parts.FirstOrDefault(p => start != null && Id(p.Key) == start.Trim('<', '>'));
+            if (root.Key == null)
+                root = parts.First();
+            var document = XDocument.Load(new MemoryStream(root.Value));
+            foreach (var include in document.Descendants(Xop + "Include").ToList())
+            {
+                var href = ((string)include.Attribute("href") ?? "");
+                var cid = Uri.UnescapeDataString(href.StartsWith("cid:") ? href.Substring(4) : href);
+                var part = parts.FirstOrDefault(p => Id(p.Key) == cid);
+                include.ReplaceWith(Convert.ToBase64String(part.Value ?? new byte[0]));
+            }
+            return document;
+        }
+
+        /// <summary>The content of the first file part of a form upload (multipart/form-data); null when none.</summary>
+        public static byte[] FormFile(string contentType, byte[] body)
+        {
+            if (contentType == null || !contentType.StartsWith("multipart/form-data", StringComparison.OrdinalIgnoreCase))
+                return null;
+            return Parts(contentType, body).FirstOrDefault(p => p.Key.TryGetValue("content-disposition", out var d) && d.Contains("filename=")).Value;
+        }
+
+        private static List<KeyValuePair<Dictionary<string, string>, byte[]>> Parts(string contentType, byte[] body)
+        {
+            var boundary = Encoding.ASCII.GetBytes("--" + Parameter(contentType, "boundary"));
             var parts = new List<KeyValuePair<Dictionary<string, string>, byte[]>>();
             var index = IndexOf(body, boundary, 0);
             while (index >= 0)
@@ -58,19 +84,7 @@ namespace DoorControllerStandIn
                 parts.Add(new KeyValuePair<Dictionary<string, string>, byte[]>(headers, body.Skip(contentStart).Take(Math.Max(0, contentEnd - contentStart)).ToArray()));
                 index = next;
             }
-            string Id(Dictionary<string, string> headers) => headers.TryGetValue("content-id", out var id) ? id.Trim('<', '>') : null;
-            var root = parts.FirstOrDefault(p => start != null && Id(p.Key) == start.Trim('<', '>'));
-            if (root.Key == null)
-                root = parts.First();
-            var document = XDocument.Load(new MemoryStream(root.Value));
-            foreach (var include in document.Descendants(Xop + "Include").ToList())
-            {
-                var href = ((string)include.Attribute("href") ?? "");
-                var cid = Uri.UnescapeDataString(href.StartsWith("cid:") ? href.Substring(4) : href);
-                var part = parts.FirstOrDefault(p => Id(p.Key) == cid);
-                include.ReplaceWith(Convert.ToBase64String(part.Value ?? new byte[0]));
-            }
-            return document;
+            return parts;
         }
 
         /// <summary>Wraps the envelope as the single (root) part of an MTOM answer; returns its content type.</summary>

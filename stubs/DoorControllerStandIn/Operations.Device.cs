@@ -31,15 +31,15 @@ namespace DoorControllerStandIn
             var now = Server.DeviceUtcNow;
             var tt = Server.Tt;
             return call.Element("SystemDateAndTime",
-                new XElement(tt + "DateTimeType", "Manual"),
-                new XElement(tt + "DaylightSavings", "false"),
+                new XElement(tt + "DateTimeType", Server.State.DateTimeType),
+                new XElement(tt + "DaylightSavings", Server.State.DaylightSavings),
                 new XElement(tt + "TimeZone", new XElement(tt + "TZ", Server.State.TimeZone)),
                 new XElement(tt + "UTCDateTime",
                     new XElement(tt + "Time", new XElement(tt + "Hour", now.Hour), new XElement(tt + "Minute", now.Minute), new XElement(tt + "Second", now.Second)),
                     new XElement(tt + "Date", new XElement(tt + "Year", now.Year), new XElement(tt + "Month", now.Month), new XElement(tt + "Day", now.Day))));
         }
 
-        /// <summary>Sets the device clock from UTCDateTime (when given) and the time zone from TimeZone/TZ.</summary>
+        /// <summary>Sets the device clock from UTCDateTime (when given), the time zone from TimeZone/TZ, the date-time type and daylight saving.</summary>
         public object SetSystemDateAndTime(Call call)
         {
             int Part(XElement parent, string name) => int.Parse(parent.Elements().First(e => e.Name.LocalName == name).Value);
@@ -51,6 +51,8 @@ namespace DoorControllerStandIn
                 var set = new DateTime(Part(date, "Year"), Part(date, "Month"), Part(date, "Day"), Part(time, "Hour"), Part(time, "Minute"), Part(time, "Second"), DateTimeKind.Utc);
                 Server.ClockOffset = set - DateTime.UtcNow;
             }
+            Server.State.DateTimeType = call.Value("DateTimeType") ?? Server.State.DateTimeType;
+            Server.State.DaylightSavings = call.Value("DaylightSavings") == "true";
             var tz = call.Body.Descendants().FirstOrDefault(e => e.Name.LocalName == "TZ");
             if (tz != null)
                 Server.State.TimeZone = tz.Value;

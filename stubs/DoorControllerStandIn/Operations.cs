@@ -229,6 +229,7 @@ namespace DoorControllerStandIn
             if (!isList)
                 return all.Select(shape).ToList();
             int.TryParse(call.Value("StartReference"), out var start);
+            start = Math.Max(0, start); // a client may begin at "-1"
             var limit = int.TryParse(call.Value("Limit"), out var l) && l > 0 ? l : int.MaxValue;
             var page = all.Skip(start).Take(limit).Select(shape).ToList();
             var answer = new List<object>();

@@ -22,6 +22,11 @@ namespace DoorControllerStandIn
         /// <summary>The device clock at start (ISO 8601, UTC); empty: the host clock.</summary>
         [DataMember] public string DateTime;
         [DataMember] public string TimeZone;
+        /// <summary>Manual or NTP (SetSystemDateAndTime), and the daylight-saving flag.</summary>
+        [DataMember] public string DateTimeType;
+        [DataMember] public bool DaylightSavings;
+        /// <summary>How the device takes a firmware upgrade: Http (ONVIF 2.1 upload), Mtom (attachment) or Vapix (upload page only).</summary>
+        [DataMember] public string FirmwareUpgrade;
         /// <summary>The account the device accepts (HTTP Digest or Basic); empty: no login asked.</summary>
         [DataMember] public string Username;
         [DataMember] public string Password;
@@ -37,6 +42,8 @@ namespace DoorControllerStandIn
             SerialNumber = "ACCC8E000001";
             HardwareId = "1.0";
             TimeZone = "UTC";
+            DateTimeType = "Manual";
+            FirmwareUpgrade = "Http";
         }
 
         public static DeviceState Load(string path)
@@ -51,6 +58,7 @@ namespace DoorControllerStandIn
         private const string Usage =
             "DoorControllerStandIn --port N [--state device.json] [--user U --password P] [--log FILE] [--quiet]\n" +
             "  [--manufacturer X] [--model X] [--firmware X] [--serial X] [--hardware-id X] [--uuid X] [--datetime ISO] [--event-file FILE]\n" +
+            "  [--firmware-upgrade Http|Mtom|Vapix]\n" +
             "Input lines (stdin or the event file): event <topic> [name=value ...]   e.g. event tns1:Device/tnsaxis:IO/Port port=1 state=1";
 
         public static int Main(string[] args)
@@ -78,6 +86,7 @@ namespace DoorControllerStandIn
                     case "--uuid": state.Uuid = next(); break;
                     case "--datetime": state.DateTime = next(); break;
                     case "--event-file": eventFile = next(); break;
+                    case "--firmware-upgrade": state.FirmwareUpgrade = next(); break;
                     default: Console.Error.WriteLine(Usage); return 2;
                 }
             }

@@ -137,6 +137,11 @@ namespace DoorControllerStandIn
                     ServeMetadata(context);
                     return;
                 }
+                if (context.Request.HttpMethod == "POST" && (path == FirmwareUploadPath || path == VapixFirmwarePath))
+                {
+                    ServeFirmwareUpload(context, path == FirmwareUploadPath ? "http" : "vapix");
+                    return;
+                }
                 if (!string.Equals(path.TrimEnd('/'), ServicePath, StringComparison.OrdinalIgnoreCase) || context.Request.HttpMethod != "POST")
                 {
                     Log("404 " + context.Request.HttpMethod + " " + path);
@@ -155,13 +160,7 @@ namespace DoorControllerStandIn
 
         private void HandleSoap(HttpListenerContext context)
         {
-            byte[] requestBytes;
-            using (var stream = context.Request.InputStream)
-            using (var buffer = new MemoryStream())
-            {
-                stream.CopyTo(buffer);
-                requestBytes = buffer.ToArray();
-            }
+            var requestBytes = ReadBody(context.Request);
             var mtom = Mtom.IsMtom(context.Request.ContentType);
             var request = mtom ? Mtom.Read(context.Request.ContentType, requestBytes) : XDocument.Load(new MemoryStream(requestBytes));
             var envelopeNs = request.Root.Name.Namespace;
@@ -215,6 +214,16 @@ namespace DoorControllerStandIn
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
+        }
+
+        private static byte[] ReadBody(HttpListenerRequest request)
+        {
+            using (var stream = request.InputStream)
+            using (var buffer = new MemoryStream())
+            {
+                stream.CopyTo(buffer);
+                return buffer.ToArray();
+            }
         }
 
         private static XElement FaultElement(XNamespace env, SoapFault fault)

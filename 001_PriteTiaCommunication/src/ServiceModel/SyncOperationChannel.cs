@@ -108,11 +108,24 @@ namespace PriteTia.Communication.ServiceModel
         private object Run(MethodInfo method, object[] args)
         {
             try {
-                return method.Invoke(_channel, args);
+                return EmptyArrays(method.Invoke(_channel, args));
             } catch (TargetInvocationException ex) {
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Mono's reader leaves a response's list null when the device sends no item; the client code
+        /// (written for .NET, which gives an empty array) adds the list as it is.
+        /// </summary>
+        private static object EmptyArrays(object response)
+        {
+            if (response == null || !response.GetType().IsDefined(typeof(MessageContractAttribute), false))
+                return response;
+            foreach (var field in response.GetType().GetFields().Where(f => f.FieldType.IsArray && f.GetValue(response) == null))
+                field.SetValue(response, Array.CreateInstance(field.FieldType.GetElementType(), 0));
+            return response;
         }
 
         /// <summary>

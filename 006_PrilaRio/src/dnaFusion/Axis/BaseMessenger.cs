@@ -10,6 +10,7 @@ using PriteTia.Communication;
 using PriteTia.Communication.Schedule;
 using PriteTia.Communication.ServiceModel;
 using Gurock.SmartInspect;
+using Newtonsoft.Json.Linq;
 using PrilaRio.Interfaces;
 using PrilaRio.Messages;
 using PrilaRio.Messaging;
@@ -786,11 +787,11 @@ namespace PrilaRio.dnaFusion.Axis
 			var type = GetType();
 			object obj = this;
 
-			var method = type.GetMethod(command.Method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.InvokeMethod);
+			var method = FindMethod(type, command);
 			if (method == null)
 			{
 				type = Controller.GetType();
-				method = type.GetMethod(command.Method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.InvokeMethod);
+				method = FindMethod(type, command);
 				obj = Controller;
 				if (method == null)
 					return;
@@ -807,7 +808,20 @@ namespace PrilaRio.dnaFusion.Axis
 					throw new Exception("Arguments count doesn't match");
 				}
 			}
-			method.Invoke(obj, command.Parameters);
+			// The queue carries the parameters as plain values (a key as text, a mode as a number): each
+			// is converted to its parameter's type, and a method that returns a task is awaited.
+			var arguments = command.Parameters?.Select((p, i) => p == null ? null : JToken.FromObject(p).ToObject(parameters[i].ParameterType)).ToArray();
+			if (method.Invoke(obj, arguments) is Task task)
+				await task;
+		}
+
+		/// <summary>
+		/// The method of that name whose parameter count is the command's (a name may have overloads), else the first of that name.
+		/// </summary>
+		private static MethodInfo FindMethod(Type type, Command.ExecuteMethod command)
+		{
+			var methods = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.InvokeMethod).Where(m => m.Name == command.Method).ToArray();
+			return methods.FirstOrDefault(m => m.GetParameters().Length == (command.Parameters?.Length ?? 0)) ?? methods.FirstOrDefault();
 		}
 
 		protected virtual async Task LogConfiguration(Command.LogConfiguration command)
