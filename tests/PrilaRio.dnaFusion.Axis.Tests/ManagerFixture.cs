@@ -28,6 +28,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         {
             Run = new DriverRun();
             Environment.CurrentDirectory = Run.Folder;
+            Gurock.SmartInspect.SiAuto.Si.Connections = $"file(filename=\"{Log}\")";
             typeof(Program).GetMethod("SetupCache", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { true });
             _manager = new AxisManager();
             _manager.Start();
@@ -39,6 +40,9 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         }
 
         internal DriverRun Run { get; }
+
+        /// <summary>The log the driver's sessions write in this process.</summary>
+        public string Log => System.IO.Path.Combine(Run.Folder, "driver.log");
 
         public IAxisController Controller { get; }
 

@@ -95,19 +95,26 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             DoorController.Start();
 
             Controller = Guid.NewGuid();
-            File.WriteAllText(Path.Combine(Folder, "DNAFusion.json"), new JObject
-            {
-                ["dboAxisControllers"] = new JArray(new JObject
-                {
-                    ["UniqueKey"] = Controller,
-                    ["ID"] = 7,
-                    ["Name"] = "Front door",
-                    ["Address"] = $"http://127.0.0.1:{Port}/",
-                    ["Username"] = User,
-                    ["Password"] = Password
-                })
-            }.ToString());
+            // The controller, its door (reader, lock, exit button) with an access level that keycard 5 has,
+            // an office-hours schedule and the panel type's default IO profile.
+            Guid reader = Guid.NewGuid(), strike = Guid.NewGuid(), rex = Guid.NewGuid(), level = Guid.NewGuid();
+            File.WriteAllText(Path.Combine(Folder, "DNAFusion.json"), $@"{{
+  ""dboAxisControllers"": [ {{ ""UniqueKey"": ""{Controller}"", ""ID"": 7, ""Name"": ""Front door"", ""Address"": ""http://127.0.0.1:{Port}/"",
+      ""Username"": ""{User}"", ""Password"": ""{Password}"", ""PanelType"": 1, ""TimeZone"": ""CET-1CEST"", ""DaylightSavings"": true,
+      ""TimeSetBy"": 2, ""TimeServer"": ""127.0.0.9"", ""Peripherals"": [ {{ ""UniqueKey"": ""{reader}"", ""Name"": ""Reader1"" }},
+      {{ ""UniqueKey"": ""{strike}"", ""Name"": ""Lock1"" }}, {{ ""UniqueKey"": ""{rex}"", ""Name"": ""Rex1"" }} ] }} ],
+  ""dboAxisDoors"": [ {{ ""UniqueKey"": ""{Door}"", ""Controller"": ""{Controller}"", ""Name"": ""Main"", ""Reader"": ""{reader}"",
+      ""Strike"": ""{strike}"", ""Rex"": ""{rex}"", ""AccessLevels"": [ {{ ""LevelKey"": ""{level}"" }} ] }} ],
+  ""dboKeycards"": [ {{ ""KeycardID"": 5, ""KeyNumber"": ""1234"" }}, {{ ""KeycardID"": 6, ""KeyNumber"": ""99"" }} ],
+  ""dboAxisLevelsCredentials"": [ {{ ""LevelKey"": ""{level}"", ""KeycardID"": 5 }} ],
+  ""dboTimeSchedules"": [ {{ ""TimeScheduleID"": 1, ""StartTime"": ""0800"", ""EndTime"": ""1700"", ""Days"": ""MO,TU,WE,TH,FR"", ""Mode"": 2, ""Description"": ""Office hours"" }} ],
+  ""IoCardProfiles"": [ {{ ""ProfileName"": ""A1001 default"", ""PanelType"": 1, ""Assignments"": [ {{ ""IoName"": ""IO1"", ""IoMode"": ""output"" }} ] }} ]
+}}");
         }
+
+        public Guid Door { get; } = Guid.NewGuid();
+
+        public string Database => Path.Combine(Folder, "DNAFusion.json");
 
         public string Folder { get; }
 
