@@ -41,6 +41,7 @@ namespace PriteTia.Communication
         private CancellationTokenSource _cts;
         private readonly Session _session;
         private AxisMediaParser _parser;
+        private bool _announced;
 
         public EventReceiverRtsp([NotNull] IAxisController axisController)
         {
@@ -88,10 +89,11 @@ namespace PriteTia.Communication
             // arrive late are dropped.
             var cts = _cts;
             if (cts == null || cts.IsCancellationRequested)return;
-            // The first sample that arrives while the controller is not connected is what marks it
-            // connected and raises OnConnected.
-            if (!_axisController.Connected)
+            // The first sample after Start, or one that arrives while the controller is not
+            // connected, raises OnConnected (the download before Start has already set Connected).
+            if (!_announced || !_axisController.Connected)
             {
+                _announced = true;
                 _session.LogMessage(string.Format("Listening for events on Access Controller '{0}' ({1}).", _axisController.Name, _axisController.Uri));
                 _axisController.OnConnected();
             }
@@ -127,6 +129,7 @@ namespace PriteTia.Communication
             {
                 if (_cts != null) return;
                 _cts = new CancellationTokenSource();
+                _announced = false;
                 var media = new UriBuilder(new Uri(_axisController.Uri, "axis-media/media.amp?video=0&audio=0&event=on"));
                 if (!TunnelOverHttp) media.Scheme = "rtsp";
                 _parser = new AxisMediaParser { MediaURL = media.Uri.ToString(), MediaUsername = _axisController.Username, MediaPassword = _axisController.Password };

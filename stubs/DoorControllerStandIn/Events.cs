@@ -201,8 +201,10 @@ namespace DoorControllerStandIn
                 response.SendChunked = true;
                 response.ContentType = "application/xml; charset=utf-8";
                 var output = response.OutputStream;
-                // An empty line at once sends the headers, so the reader's request completes.
-                output.Write(new[] { (byte)'\n' }, 0, 1);
+                // At once: an empty line sends the headers, so the reader's request completes, and a
+                // document with no event tells the reader the stream is up.
+                var opened = Encoding.UTF8.GetBytes("\n" + new XElement(Tt + "MetadataStream", new XAttribute(XNamespace.Xmlns + "tt", Tt)).ToString(SaveOptions.DisableFormatting) + "\n\n");
+                output.Write(opened, 0, opened.Length);
                 output.Flush();
                 while (true)
                 {

@@ -809,8 +809,10 @@ namespace PrilaRio.dnaFusion.Axis
 				}
 			}
 			// The queue carries the parameters as plain values (a key as text, a mode as a number): each
-			// is converted to its parameter's type, and a method that returns a task is awaited.
-			var arguments = command.Parameters?.Select((p, i) => p == null ? null : JToken.FromObject(p).ToObject(parameters[i].ParameterType)).ToArray();
+			// is converted to its parameter's type; none given, the parameters' defaults. A method that
+			// returns a task is awaited.
+			var arguments = command.Parameters?.Select((p, i) => p == null ? null : JToken.FromObject(p).ToObject(parameters[i].ParameterType)).ToArray()
+				?? parameters.Select(p => p.DefaultValue).ToArray();
 			if (method.Invoke(obj, arguments) is Task task)
 				await task;
 		}
@@ -903,7 +905,7 @@ namespace PrilaRio.dnaFusion.Axis
 			{
 				Address = HardwareAddress(message) + "." + casingName,
 				EventDateTime = message.TimeStamp,
-				HardwareDescription = EventTranslator.GetDeviceCasingOpenName(value),
+				HardwareDescription = EventTranslator.GetDeviceCasingOpenName(open),
 				TransactionData = value,
 				EventIndex = open == "0" ? 6300 : 6301
 			};
@@ -982,7 +984,7 @@ namespace PrilaRio.dnaFusion.Axis
 				Address = HardwareAddress(message) + ".VP" + port,
 				EventDateTime = message.TimeStamp,
 				TransactionData = value,
-				HardwareDescription = EventTranslator.GetDeviceIOVirtualPortName(value),
+				HardwareDescription = EventTranslator.GetDeviceIOVirtualPortName(state),
 				EventIndex = port == "0" ? 6306 : 6307
 			};
 			if (!string.IsNullOrEmpty(port))
