@@ -21,7 +21,6 @@ namespace PrilaRio.dnaFusion.Axis.Tests
     [Collection(ManagerCollection.Name)]
     public class CommandTests
     {
-        private static int _tag;
         private readonly ManagerFixture _fixture;
         private readonly IAxisController _controller;
 
@@ -33,15 +32,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
         private DoorControllerStandIn.Server DoorController => _fixture.DoorController;
 
-        /// <summary>Sends the command as the site server does and waits for its final status.</summary>
-        private JToken Send(MessageBase command)
-        {
-            var tag = command.Tag = Interlocked.Increment(ref _tag);
-            MessageQueueFactory.CreateOutbound("controller", parameters: new object[] { _controller.UniqueKey }).Send(new Message { Params = command });
-            JToken status = null;
-            DriverRun.WaitFor(() => (status = _fixture.Run.Statuses.FirstOrDefault(s => (int?)s["Tag"] == tag && s["Stopped"]?.Type == JTokenType.Date)) != null, "no status for " + command);
-            return status;
-        }
+        private JToken Send(MessageBase command) => _fixture.Send(command);
 
         /// <summary>What the stand-in holds of a kind, as a service of the namespace set it.</summary>
         private System.Xml.Linq.XElement[] Held(string ns, string kind)
@@ -54,12 +45,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
         private static void Succeeded(JToken status) => Assert.True((bool)status["Successful"], (string)status["Message"]);
 
-        private void EditController(Action<JObject> edit)
-        {
-            var database = JObject.Parse(File.ReadAllText(_fixture.Run.Database));
-            edit((JObject)database["dboAxisControllers"][0]);
-            File.WriteAllText(_fixture.Run.Database, database.ToString());
-        }
+        private void EditController(Action<JObject> edit) => _fixture.Run.EditController(edit);
 
         private void Connected()
         {

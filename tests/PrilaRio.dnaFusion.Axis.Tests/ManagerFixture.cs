@@ -1,6 +1,11 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using PrilaRio.Messages;
+using PrilaRio.Messaging;
+using PrilaRio.Messaging.Specification;
 using PriteTia.Communication;
 using Xunit;
 
@@ -47,6 +52,18 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         public IAxisController Controller { get; }
 
         public DoorControllerStandIn.Server DoorController => Run.DoorController;
+
+        private static int _tag;
+
+        /// <summary>Sends the command to the controller's queue as the site server does and waits for its final status.</summary>
+        internal JToken Send(MessageBase command)
+        {
+            var tag = command.Tag = Interlocked.Increment(ref _tag);
+            MessageQueueFactory.CreateOutbound("controller", parameters: new object[] { Controller.UniqueKey }).Send(new Message { Params = command });
+            JToken status = null;
+            DriverRun.WaitFor(() => (status = Run.Statuses.FirstOrDefault(s => (int?)s["Tag"] == tag && s["Stopped"]?.Type == JTokenType.Date)) != null, "no status for " + command);
+            return status;
+        }
 
         public void Dispose()
         {

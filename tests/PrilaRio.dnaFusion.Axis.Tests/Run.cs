@@ -21,16 +21,19 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         private readonly Process _process;
         private readonly ConcurrentQueue<string> _lines = new ConcurrentQueue<string>();
 
-        public ChildProcess(string fileName, string arguments, string workingDirectory)
+        public ChildProcess(string fileName, string arguments, string workingDirectory, string registry = null)
         {
-            _process = Process.Start(new ProcessStartInfo(fileName, arguments)
+            var start = new ProcessStartInfo(fileName, arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
                 WorkingDirectory = workingDirectory
-            });
+            };
+            if (registry != null)
+                start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
+            _process = Process.Start(start);
             _process.OutputDataReceived += (s, e) => { if (e.Data != null) _lines.Enqueue(e.Data); };
             _process.ErrorDataReceived += (s, e) => { if (e.Data != null) _lines.Enqueue(e.Data); };
             _process.BeginOutputReadLine();
@@ -97,13 +100,14 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             Controller = Guid.NewGuid();
             // The controller, its door (reader, lock, exit button) with an access level that keycard 5 has,
             // an office-hours schedule and the panel type's default IO profile.
-            Guid reader = Guid.NewGuid(), strike = Guid.NewGuid(), rex = Guid.NewGuid(), level = Guid.NewGuid();
+            // The IO points are named by their port number, as events name them.
+            Guid strike = Guid.NewGuid(), rex = Guid.NewGuid(), level = Guid.NewGuid();
             File.WriteAllText(Path.Combine(Folder, "DNAFusion.json"), $@"{{
   ""dboAxisControllers"": [ {{ ""UniqueKey"": ""{Controller}"", ""ID"": 7, ""Name"": ""Front door"", ""Address"": ""http://127.0.0.1:{Port}/"",
       ""Username"": ""{User}"", ""Password"": ""{Password}"", ""PanelType"": 1, ""TimeZone"": ""CET-1CEST"", ""DaylightSavings"": true,
-      ""TimeSetBy"": 2, ""TimeServer"": ""127.0.0.9"", ""Peripherals"": [ {{ ""UniqueKey"": ""{reader}"", ""Name"": ""Reader1"" }},
-      {{ ""UniqueKey"": ""{strike}"", ""Name"": ""Lock1"" }}, {{ ""UniqueKey"": ""{rex}"", ""Name"": ""Rex1"" }} ] }} ],
-  ""dboAxisDoors"": [ {{ ""UniqueKey"": ""{Door}"", ""Controller"": ""{Controller}"", ""Name"": ""Main"", ""Reader"": ""{reader}"",
+      ""TimeSetBy"": 2, ""TimeServer"": ""127.0.0.9"", ""Peripherals"": [ {{ ""UniqueKey"": ""{Reader}"", ""Name"": ""1"" }},
+      {{ ""UniqueKey"": ""{strike}"", ""Name"": ""2"" }}, {{ ""UniqueKey"": ""{rex}"", ""Name"": ""3"" }} ] }} ],
+  ""dboAxisDoors"": [ {{ ""UniqueKey"": ""{Door}"", ""Controller"": ""{Controller}"", ""Name"": ""Main"", ""Reader"": ""{Reader}"",
       ""Strike"": ""{strike}"", ""Rex"": ""{rex}"", ""AccessLevels"": [ {{ ""LevelKey"": ""{level}"" }} ] }} ],
   ""dboKeycards"": [ {{ ""KeycardID"": 5, ""KeyNumber"": ""1234"" }}, {{ ""KeycardID"": 6, ""KeyNumber"": ""99"" }} ],
   ""dboAxisLevelsCredentials"": [ {{ ""LevelKey"": ""{level}"", ""KeycardID"": 5 }} ],
@@ -113,6 +117,17 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         }
 
         public Guid Door { get; } = Guid.NewGuid();
+
+        /// <summary>The door's reader, on IO port 1.</summary>
+        public Guid Reader { get; } = Guid.NewGuid();
+
+        /// <summary>Changes the site database's controller row.</summary>
+        public void EditController(Action<JObject> edit)
+        {
+            var database = JObject.Parse(File.ReadAllText(Database));
+            edit((JObject)database["dboAxisControllers"][0]);
+            File.WriteAllText(Database, database.ToString());
+        }
 
         public string Database => Path.Combine(Folder, "DNAFusion.json");
 
@@ -148,9 +163,10 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             }
         }
 
-        public void StartDriver()
+        /// <param name="registry">the Mono registry folder the driver reads (MONO_REGISTRY_PATH), if any</param>
+        public void StartDriver(string registry = null)
         {
-            Driver = new ChildProcess("mono-service", $"--no-daemon -l:\"{Path.Combine(Folder, "driver.lock")}\" -d:\"{Folder}\" \"{Path.Combine(Output, "PrilaRio.dnaFusion.Axis.exe")}\"", Folder);
+            Driver = new ChildProcess("mono-service", $"--no-daemon -l:\"{Path.Combine(Folder, "driver.lock")}\" -d:\"{Folder}\" \"{Path.Combine(Output, "PrilaRio.dnaFusion.Axis.exe")}\"", Folder, registry);
         }
 
         /// <summary>
