@@ -47,11 +47,15 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
         private void EditController(Action<JObject> edit) => _fixture.Run.EditController(edit);
 
+        /// <summary>The last panel status the site server got says online.</summary>
+        private bool Online() => (bool)_fixture.Run.Statuses.Last(s => s["Online"] != null)["Online"];
+
+        /// <summary>Connects again, and waits until the receiver has announced it (the Connected status).</summary>
         private void Connected()
         {
             if (!_controller.Connected)
                 Succeeded(Send(new Command.Connect()));
-            DriverRun.WaitFor(() => _controller.Connected, "not connected again");
+            DriverRun.WaitFor(() => _controller.Connected && Online(), "not connected again");
         }
 
         [Fact]
@@ -131,14 +135,15 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                 Succeeded(Send(new Command.Disconnect()));
                 Assert.False(_controller.Connected);
                 Succeeded(Send(new Command.SendStatus()));
-                Assert.False((bool)_fixture.Run.Statuses.Last(s => s["Online"] != null)["Online"]);
+                Assert.False(Online());
 
                 Succeeded(Send(new Command.Connect { Reset = true }));
-                DriverRun.WaitFor(() => _controller.Connected, "not connected");
+                DriverRun.WaitFor(() => _controller.Connected && Online(), "not connected");
+                var before = _fixture.Run.Events.Count();
                 Succeeded(Send(new Command.Reconnect()));
-                DriverRun.WaitFor(() => _controller.Connected, "not reconnected");
+                DriverRun.WaitFor(() => _fixture.Run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132) && Online(), "not reconnected");
                 Succeeded(Send(new Command.SendStatus()));
-                Assert.True((bool)_fixture.Run.Statuses.Last(s => s["Online"] != null)["Online"]);
+                Assert.True(Online());
             }
             finally
             {

@@ -93,7 +93,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
                 before = run.Events.Count();
                 Assert.True((bool)_fixture.Send(new Command.Reconnect())["Successful"]);
-                DriverRun.WaitFor(() => run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132), "no connect event after Reconnect");
+                DriverRun.WaitFor(() => run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132) && (bool)run.Statuses.Last(s => s["Online"] != null)["Online"], "no connect event after Reconnect");
             }
             finally
             {

@@ -40,7 +40,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             Controller = _manager.Controllers.Single();
             // The calls run after the connect (which downloads the controller's settings).
             var deadline = DateTime.UtcNow.AddSeconds(30);
-            while (!Controller.Connected && DateTime.UtcNow < deadline)
+            while (!(Controller.Connected && Run.Statuses.Any(s => (bool?)s["Online"] == true)) && DateTime.UtcNow < deadline)
                 System.Threading.Thread.Sleep(50);
         }
 
