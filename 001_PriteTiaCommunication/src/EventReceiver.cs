@@ -79,7 +79,8 @@ namespace PriteTia.Communication
                     using (var manager = new SubscriptionManagerClient(_axisController, subscription.ReferenceId))
                     {
                         var terminationTime = subscription.TerminationTime;
-                        if (!announced || !_axisController.Connected)
+                        // A receiver stopped while the subscription was being made announces nothing.
+                        if (!token.IsCancellationRequested && (!announced || !_axisController.Connected))
                         {
                             announced = true;
                             _session.LogMessage(string.Format("Listening for events on Access Controller '{0}' ({1}).", _axisController.Name, _axisController.Uri));
