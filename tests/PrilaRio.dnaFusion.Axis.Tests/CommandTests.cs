@@ -34,28 +34,20 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
         private JToken Send(MessageBase command) => _fixture.Send(command);
 
-        /// <summary>What the stand-in holds of a kind, as a service of the namespace set it.</summary>
-        private System.Xml.Linq.XElement[] Held(string ns, string kind)
-        {
-            lock (DoorController.Store.Lock)
-                return DoorController.Store.Of(ns, kind).Select(p => p.Value).ToArray();
-        }
+        private System.Xml.Linq.XElement[] Held(string ns, string kind) => _fixture.Held(ns, kind);
 
         private static string Child(System.Xml.Linq.XElement item, string name) => item.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value;
 
         private static void Succeeded(JToken status) => Assert.True((bool)status["Successful"], (string)status["Message"]);
 
-        private void EditController(Action<JObject> edit) => _fixture.Run.EditController(edit);
 
-        /// <summary>The last panel status the site server got says online.</summary>
-        private bool Online() => (bool)_fixture.Run.Statuses.Last(s => s["Online"] != null)["Online"];
 
         /// <summary>Connects again, and waits until the receiver has announced it (the Connected status).</summary>
         private void Connected()
         {
             if (!_controller.Connected)
                 Succeeded(Send(new Command.Connect()));
-            DriverRun.WaitFor(() => _controller.Connected && Online(), "not connected again");
+            DriverRun.WaitFor(() => _controller.Connected && _fixture.Run.Online, "not connected again");
         }
 
         [Fact]
@@ -103,7 +95,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         [Fact]
         public void UpdatePanel_ReadsTheNameAgainFromTheDatabase()
         {
-            EditController(c => c["Name"] = "Front door (renamed)");
+            _fixture.Run.EditController(c => c["Name"] = "Front door (renamed)");
             try
             {
                 Succeeded(Send(new Command.UpdatePanel()));
@@ -111,7 +103,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             }
             finally
             {
-                EditController(c => c["Name"] = "Front door");
+                _fixture.Run.EditController(c => c["Name"] = "Front door");
                 Send(new Command.UpdatePanel());
             }
         }
@@ -135,15 +127,15 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                 Succeeded(Send(new Command.Disconnect()));
                 Assert.False(_controller.Connected);
                 Succeeded(Send(new Command.SendStatus()));
-                Assert.False(Online());
+                Assert.False(_fixture.Run.Online);
 
                 Succeeded(Send(new Command.Connect { Reset = true }));
-                DriverRun.WaitFor(() => _controller.Connected && Online(), "not connected");
+                DriverRun.WaitFor(() => _controller.Connected && _fixture.Run.Online, "not connected");
                 var before = _fixture.Run.Events.Count();
                 Succeeded(Send(new Command.Reconnect()));
-                DriverRun.WaitFor(() => _fixture.Run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132) && Online(), "not reconnected");
+                DriverRun.WaitFor(() => _fixture.Run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132) && _fixture.Run.Online, "not reconnected");
                 Succeeded(Send(new Command.SendStatus()));
-                Assert.True(Online());
+                Assert.True(_fixture.Run.Online);
             }
             finally
             {

@@ -85,15 +85,15 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                 _fixture.DoorController.Stop();
                 stopped = true;
                 DriverRun.WaitFor(() => run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 151 && !string.IsNullOrEmpty((string)e["TransactionData"])), "no disconnect event");
-                Assert.False((bool)run.Statuses.Last(s => s["Online"] != null)["Online"]);
+                Assert.False(run.Online);
 
                 _fixture.DoorController.Start();
                 stopped = false;
-                DriverRun.WaitFor(() => _controller.Connected && (bool)run.Statuses.Last(s => s["Online"] != null)["Online"], "not connected again");
+                DriverRun.WaitFor(() => _controller.Connected && run.Online, "not connected again");
 
                 before = run.Events.Count();
                 Assert.True((bool)_fixture.Send(new Command.Reconnect())["Successful"]);
-                DriverRun.WaitFor(() => run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132) && (bool)run.Statuses.Last(s => s["Online"] != null)["Online"], "no connect event after Reconnect");
+                DriverRun.WaitFor(() => run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132) && run.Online, "no connect event after Reconnect");
             }
             finally
             {
@@ -112,7 +112,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
             var sent = _fixture.Run.Events.Skip(before).Single(e => (int)e["EventIndex"] == 141);
             Assert.Equal(new SocketException((int)SocketError.TimedOut).Message, (string)sent["TransactionData"]);
-            Assert.False((bool)_fixture.Run.Statuses.Last(s => s["Online"] != null)["Online"]);
+            Assert.False(_fixture.Run.Online);
         }
 
         [Fact]

@@ -53,6 +53,13 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
         public DoorControllerStandIn.Server DoorController => Run.DoorController;
 
+        /// <summary>What the stand-in holds of a kind, as a service of the namespace set it.</summary>
+        internal System.Xml.Linq.XElement[] Held(string ns, string kind)
+        {
+            lock (DoorController.Store.Lock)
+                return DoorController.Store.Of(ns, kind).Select(p => p.Value).ToArray();
+        }
+
         private static int _tag;
 
         /// <summary>Sends the command to the controller's queue as the site server does and waits for its final status.</summary>

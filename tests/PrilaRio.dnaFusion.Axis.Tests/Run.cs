@@ -186,6 +186,9 @@ namespace PrilaRio.dnaFusion.Axis.Tests
 
         public IEnumerable<JToken> Statuses => Items("status");
 
+        /// <summary>The last panel status the site server got says online.</summary>
+        public bool Online => (bool)Statuses.Last(s => s["Online"] != null)["Online"];
+
         public static void WaitFor(Func<bool> condition, string failure, int seconds = 30)
         {
             var deadline = DateTime.UtcNow.AddSeconds(seconds);

@@ -28,9 +28,11 @@ namespace PrilaRio.dnaFusion.Axis.Tests
     {
         private readonly IAxisController _controller;
         private readonly Server _doorController;
+        private readonly ManagerFixture _fixture;
 
         public ServiceFamilyTests(ManagerFixture fixture)
         {
+            _fixture = fixture;
             _controller = fixture.Controller;
             _doorController = fixture.DoorController;
         }
@@ -38,11 +40,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         /// <summary>
         /// The tokens of what the stand-in holds of a kind, as a service of the namespace set it.
         /// </summary>
-        private string[] Held(string ns, string kind)
-        {
-            lock (_doorController.Store.Lock)
-                return _doorController.Store.Of(ns, kind).Select(p => p.Key).ToArray();
-        }
+        private string[] Held(string ns, string kind) => _fixture.Held(ns, kind).Select(Store.TokenOf).ToArray();
 
         private static string Token() => "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
 

@@ -36,7 +36,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                 // 3. Stopping the service stops listening and disconnects (event 151, offline status).
                 Assert.True(run.Driver.Terminate(), "the service did not stop");
                 Assert.Contains(run.Events, e => (int)e["EventIndex"] == 151);
-                Assert.False((bool)run.Statuses.Last(s => s["Online"] != null)["Online"]);
+                Assert.False(run.Online);
                 Assert.False(Directory.Exists(run.ControllerQueue));
                 Assert.Contains("Leave process: dnaFusion Axis", run.Log);
             }
