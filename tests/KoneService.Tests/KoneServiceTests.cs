@@ -9,8 +9,9 @@ using Xunit;
 namespace KoneService.Tests
 {
     /// <summary>
-    /// Runs KoneService.exe as it is started by hand (mono, in a folder holding DNAFusion.json, the
-    /// database its settings name) and reads its log from standard output.
+    /// Runs KoneService.exe as it is started by hand: at a terminal (script gives it one), from a folder
+    /// holding the exe and DNAFusion.json, the database its settings name (Topshelf makes the exe's folder
+    /// the current folder); the log is read from the terminal.
     /// </summary>
     public class KoneServiceTests
     {
@@ -42,12 +43,12 @@ namespace KoneService.Tests
         }
 
         [Fact]
-        public void EndOfInput_StopsTheLinkAndTheService()
+        public void CtrlC_StopsTheLinkAndTheService()
         {
             using (var service = ServiceRun.Start(Row("HeartBeatFreqMs", 100)))
             {
                 service.WaitFor("KONE heartbeat");
-                Assert.True(service.CloseInputAndWaitForExit(), "the service did not exit after the end of its input");
+                Assert.True(service.PressCtrlCAndWaitForExit(), "the service did not exit after Ctrl+C");
                 Assert.Equal(0, service.ExitCode);
                 var lines = service.Lines.ToList();
                 var stopped = lines.FindIndex(line => line.Contains("KONE link stopped"));
@@ -98,10 +99,12 @@ namespace KoneService.Tests
             {
                 var run = new ServiceRun();
                 Directory.CreateDirectory(run._folder);
+                foreach (var file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || Path.GetFileName(f).StartsWith("KoneService.exe")))
+                    File.Copy(file, Path.Combine(run._folder, Path.GetFileName(file)));
                 if (database != null) File.WriteAllText(Path.Combine(run._folder, "DNAFusion.json"), database);
                 run._process = new Process
                 {
-                    StartInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "KoneService.exe") + "\"")
+                    StartInfo = new ProcessStartInfo("script", "-qefc \"mono KoneService.exe\" /dev/null")
                     {
                         WorkingDirectory = run._folder,
                         UseShellExecute = false,
@@ -115,7 +118,7 @@ namespace KoneService.Tests
                     if (e.Data == null) return;
                     lock (run._lines)
                     {
-                        run._lines.Add(e.Data);
+                        run._lines.Add(e.Data.TrimEnd('\r'));
                         Monitor.PulseAll(run._lines);
                     }
                 };
@@ -149,9 +152,10 @@ namespace KoneService.Tests
                     Assert.Contains(lines, line => line.EndsWith("] " + setting));
             }
 
-            public bool CloseInputAndWaitForExit()
+            public bool PressCtrlCAndWaitForExit()
             {
-                _process.StandardInput.Close();
+                _process.StandardInput.Write('\u0003');
+                _process.StandardInput.Flush();
                 var exited = _process.WaitForExit((int)Timeout.TotalMilliseconds);
                 if (exited) _process.WaitForExit();
                 return exited;
@@ -161,7 +165,7 @@ namespace KoneService.Tests
             {
                 try
                 {
-                    if (!CloseInputAndWaitForExit()) _process.Kill();
+                    if (!_process.HasExited && !PressCtrlCAndWaitForExit()) _process.Kill();
                 }
                 catch (InvalidOperationException)
                 {
