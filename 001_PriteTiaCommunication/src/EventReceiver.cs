@@ -24,6 +24,11 @@ namespace PriteTia.Communication
         private static readonly TimeSpan RetryDelay = TimeSpan.FromSeconds(5);
 
         /// <summary>
+        /// Longer than a pull (PullMessages asks the device to wait at most three seconds) and the unsubscribe.
+        /// </summary>
+        private static readonly TimeSpan StopTimeout = TimeSpan.FromSeconds(10);
+
+        /// <summary>
         /// The subscription is renewed once less than this is left of it.
         /// </summary>
         private static readonly TimeSpan RenewMargin = TimeSpan.FromSeconds(30);
@@ -31,6 +36,7 @@ namespace PriteTia.Communication
         private readonly IAxisController _axisController;
         private readonly object _ctsLock = new object();
         private CancellationTokenSource _cts;
+        private Task _receiving;
         private readonly Session _session;
 
         public EventReceiver([NotNull] IAxisController axisController)
@@ -50,19 +56,27 @@ namespace PriteTia.Communication
                     return;
                 _cts = new CancellationTokenSource();
                 var token = _cts.Token;
-                Task.Run(() => Receive(token));
+                _receiving = Task.Run(() => Receive(token));
             }
         }
 
+        /// <summary>
+        /// Waits (outside the receiving thread) for the pull under way to end: a pull still running when the
+        /// process ends is aborted, retried and left waiting for Mono's shut-down thread pool, and the process hangs.
+        /// </summary>
         public void Stop()
         {
+            Task receiving;
             lock (_ctsLock)
             {
                 if (_cts == null)
                     return;
                 _cts.Cancel();
                 _cts = null;
+                receiving = _receiving;
             }
+            if (Task.CurrentId != receiving.Id)
+                receiving.Wait(StopTimeout);
         }
 
         private void Receive(CancellationToken token)

@@ -90,7 +90,8 @@ namespace SiteServer
         }
 
         /// <summary>
-        /// Adds a row to the site database's controller table (dboAxisControllers).
+        /// Adds a row to the site database's controller table (dboAxisControllers), with a Token of its own
+        /// (a controller finds its row's time schedules by it).
         /// </summary>
         private static Guid AddController(string address, Dictionary<string, string> options)
         {
@@ -102,6 +103,7 @@ namespace SiteServer
             controllers.Add(new JObject
             {
                 ["UniqueKey"] = key,
+                ["Token"] = key.ToString("N"),
                 ["ID"] = int.TryParse(id, out var number) ? number : controllers.Count + 1,
                 ["Name"] = options.TryGetValue("name", out var name) ? name : $"Controller {controllers.Count + 1}",
                 ["Address"] = address,

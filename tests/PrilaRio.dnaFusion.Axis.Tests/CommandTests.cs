@@ -95,7 +95,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         [Fact]
         public void UpdatePanel_ReadsTheNameAgainFromTheDatabase()
         {
-            _fixture.Run.EditController(c => c["Name"] = "Front door (renamed)");
+            _fixture.Run.EditDatabase(d => d["dboAxisControllers"][0]["Name"] = "Front door (renamed)");
             try
             {
                 Succeeded(Send(new Command.UpdatePanel()));
@@ -103,7 +103,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             }
             finally
             {
-                _fixture.Run.EditController(c => c["Name"] = "Front door");
+                _fixture.Run.EditDatabase(d => d["dboAxisControllers"][0]["Name"] = "Front door");
                 Send(new Command.UpdatePanel());
             }
         }

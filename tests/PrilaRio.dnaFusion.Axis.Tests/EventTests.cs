@@ -55,7 +55,9 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                 Tuple.Create("Device/tnsaxis:Casing/Open Name=Lid Open=0", 6300, "1.AX7.Lid", StringResources.Event_ControllerCasingNotOpen),
                 Tuple.Create("Device/tnsaxis:IO/Port port=-1 state=0", 6304, "1.AX7.IO (ANY)", EventTranslator.GetDeviceIOPortName(" (ANY)", "0")),
                 Tuple.Create("Device/tnsaxis:IO/VirtualInput port=4 active=1", 6303, "1.AX7.VI4", EventTranslator.GetVirtualInputName("4", "1")),
+                Tuple.Create("Device/tnsaxis:IO/VirtualInput port=3 active=0", 6302, "1.AX7.VI3", EventTranslator.GetVirtualInputName("3", "0")),
                 Tuple.Create("Device/tnsaxis:IO/VirtualPort port=2 state=1", 6307, "1.AX7.VP2", EventTranslator.GetDeviceIOVirtualPortName("1")),
+                Tuple.Create("Device/tnsaxis:IO/VirtualPort port=2 state=0", 6306, "1.AX7.VP2", EventTranslator.GetDeviceIOVirtualPortName("0")),
                 Tuple.Create("Device/tnsaxis:Network/Lost interface=eth0 lost=1", 6309, "1.AX7", "eth0"),
                 Tuple.Create("Device/tnsaxis:PeerConnection Status=ConnectionEstablished Peer=door2", 6311, "1.AX7", "door2"),
                 Tuple.Create("Device/tnsaxis:Status/SystemReady ready=0", 6312, "1.AX7", (string)null),
@@ -143,7 +145,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         {
             using (var run = new DriverRun())
             {
-                run.EditController(c => c["LastEvent"] = DateTime.UtcNow.AddHours(-1));
+                run.EditDatabase(d => d["dboAxisControllers"][0]["LastEvent"] = DateTime.UtcNow.AddHours(-1));
                 run.DoorController.Command("event tns1:Device/tnsaxis:IO/Port port=0 state=1");
                 run.DoorController.Command("event tns1:Device/tnsaxis:Status/SystemReady ready=1");
                 run.StartDriver();

@@ -87,7 +87,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         public const string Password = "pass";
 
         // CodeBase: the runner may run a shadow copy of this assembly, away from the driver's files.
-        private static readonly string Output = Path.GetDirectoryName(new Uri(typeof(DriverRun).Assembly.CodeBase).LocalPath);
+        internal static readonly string Output = Path.GetDirectoryName(new Uri(typeof(DriverRun).Assembly.CodeBase).LocalPath);
 
         public DriverRun()
         {
@@ -121,11 +121,11 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         /// <summary>The door's reader, on IO port 1.</summary>
         public Guid Reader { get; } = Guid.NewGuid();
 
-        /// <summary>Changes the site database's controller row.</summary>
-        public void EditController(Action<JObject> edit)
+        /// <summary>Changes the site database.</summary>
+        public void EditDatabase(Action<JObject> edit)
         {
             var database = JObject.Parse(File.ReadAllText(Database));
-            edit((JObject)database["dboAxisControllers"][0]);
+            edit(database);
             File.WriteAllText(Database, database.ToString());
         }
 
@@ -200,7 +200,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             }
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

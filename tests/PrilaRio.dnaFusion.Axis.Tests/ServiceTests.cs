@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
+using DoorControllerStandIn;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace PrilaRio.dnaFusion.Axis.Tests
@@ -40,6 +43,69 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                 Assert.False(Directory.Exists(run.ControllerQueue));
                 Assert.Contains("Leave process: dnaFusion Axis", run.Log);
             }
+        }
+
+        [Fact]
+        public void TheService_Stops_AfterItsDeviceWasLostAndCameBack()
+        {
+            using (var run = new DriverRun())
+            {
+                run.StartDriver();
+                DriverRun.WaitFor(() => run.Events.Any(e => (int)e["EventIndex"] == 132), "no connect event");
+
+                run.DoorController.Stop();
+                DriverRun.WaitFor(() => run.Events.Any(e => (int)e["EventIndex"] == 151), "no disconnect event");
+                run.DoorController.Start();
+                DriverRun.WaitFor(() => run.Events.Count(e => (int)e["EventIndex"] == 132) == 2 && run.Online, "not connected again");
+
+                Assert.True(run.Driver.Terminate(), "the service did not stop after its device came back");
+                Assert.Contains("Leave process: dnaFusion Axis", run.Log);
+            }
+        }
+
+        [Fact]
+        public void TwoControllersTheSiteServerAdded_InDifferentScheduleSets_EachGetItsOwnSchedules()
+        {
+            var second = new Server(DriverRun.FreePort(), new DeviceState { Username = DriverRun.User, Password = DriverRun.Password }, null, null);
+            second.Start();
+            using (var run = new DriverRun())
+            try
+            {
+                // The site server writes both controller rows; the second one stays to send the command.
+                run.EditDatabase(d => d["dboAxisControllers"] = new JArray());
+                Func<Server, string> siteServer = s => $"\"{Path.Combine(DriverRun.Output, "SiteServer.exe")}\" --controller http://127.0.0.1:{s.Port}/ --user {DriverRun.User} --password {DriverRun.Password}";
+                using (var first = new ChildProcess("mono", siteServer(run.DoorController), run.Folder))
+                {
+                    first.WriteLine("quit");
+                    DriverRun.WaitFor(() => first.HasExited, "the site server did not add the first controller");
+                }
+                using (var site = new ChildProcess("mono", siteServer(second), run.Folder))
+                {
+                    DriverRun.WaitFor(() => site.Lines.Any(l => l.StartsWith("controller ")), "the site server did not add the second controller");
+                    run.EditDatabase(d =>
+                    {
+                        d["dboAxisControllers"][1]["TimeScheduleSet"] = 3;
+                        ((JArray)d["dboTimeSchedules"]).Add(JObject.Parse(@"{ ""TimeScheduleID"": 2, ""TimeScheduleSet"": 3, ""StartTime"": ""1800"", ""EndTime"": ""2200"", ""Days"": ""SA,SU"", ""Mode"": 2, ""Description"": ""Late shift"" }"));
+                    });
+                    run.StartDriver();
+                    DriverRun.WaitFor(() => run.Events.Count(e => (int)e["EventIndex"] == 132) == 2, "the controllers did not connect");
+
+                    site.WriteLine("DownloadTimeSchedules");
+                    DriverRun.WaitFor(() => site.Lines.Count(l => l.StartsWith("command DownloadTimeSchedules") && l.Contains("successful=True")) == 2, "the schedules were not downloaded");
+                    Assert.Equal(new[] { "schedule1" }, Schedules(run.DoorController));
+                    Assert.Equal(new[] { "schedule2" }, Schedules(second));
+                }
+            }
+            finally
+            {
+                second.Stop();
+            }
+        }
+
+        private static string[] Schedules(Server standIn)
+        {
+            lock (standIn.Store.Lock)
+                return standIn.Store.Of("http://www.onvif.org/ver10/schedule/wsdl", "Schedule").Select(p => Store.TokenOf(p.Value)).ToArray();
         }
     }
 }

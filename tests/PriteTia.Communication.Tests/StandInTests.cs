@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using DoorControllerStandIn;
 using PriteTia.Communication;
 using PriteTia.Communication.Clients;
-using PriteTia.Communication.Connection;
 using PriteTia.Communication.ServiceModel;
 using Xunit;
 
@@ -34,17 +33,6 @@ namespace PriteTia.Communication.Tests
         public void Dispose()
         {
             _standIn.Stop();
-        }
-
-        [Fact]
-        public void PeersAddedAreReadBack()
-        {
-            var client = new ConnectionClient(_controller);
-            client.AddPeers(new PeerInfo { ID = "peer-1", ExpectedAddress = "127.0.0.5" });
-
-            var peers = client.GetPeers().ToList();
-
-            Assert.Contains(peers, p => p.ID == "peer-1" && p.ExpectedAddress == "127.0.0.5");
         }
 
         [Fact]

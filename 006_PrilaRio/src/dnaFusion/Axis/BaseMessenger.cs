@@ -960,7 +960,7 @@ namespace PrilaRio.dnaFusion.Axis
 				EventDateTime = message.TimeStamp,
 				TransactionData = message.XmlPath + ":" + port + ":" + active,
 				HardwareDescription = EventTranslator.GetVirtualInputName(port, active),
-				EventIndex = port == "0" ? 6302 : 6303
+				EventIndex = active == "0" ? 6302 : 6303
 			};
 			if (!string.IsNullOrEmpty(port))
 			{
@@ -985,7 +985,7 @@ namespace PrilaRio.dnaFusion.Axis
 				EventDateTime = message.TimeStamp,
 				TransactionData = value,
 				HardwareDescription = EventTranslator.GetDeviceIOVirtualPortName(state),
-				EventIndex = port == "0" ? 6306 : 6307
+				EventIndex = state == "0" ? 6306 : 6307
 			};
 			if (!string.IsNullOrEmpty(port))
 			{
