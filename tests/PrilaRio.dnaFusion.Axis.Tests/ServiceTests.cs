@@ -71,9 +71,13 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             using (var run = new DriverRun())
             try
             {
-                // The site server writes both controller rows; the second one stays to send the command.
+                // The site server writes both controller rows; the second one stays to send the command. It runs
+                // from a folder of its own: beside the driver's exe it would read the events as the driver's type.
                 run.EditDatabase(d => d["dboAxisControllers"] = new JArray());
-                Func<Server, string> siteServer = s => $"\"{Path.Combine(DriverRun.Output, "SiteServer.exe")}\" --controller http://127.0.0.1:{s.Port}/ --user {DriverRun.User} --password {DriverRun.Password}";
+                var siteFolder = Directory.CreateDirectory(Path.Combine(run.Folder, "site-server")).FullName;
+                foreach (var file in Directory.GetFiles(DriverRun.Output).Where(f => f.EndsWith(".dll") || Path.GetFileName(f).StartsWith("SiteServer.exe")))
+                    File.Copy(file, Path.Combine(siteFolder, Path.GetFileName(file)));
+                Func<Server, string> siteServer = s => $"\"{Path.Combine(siteFolder, "SiteServer.exe")}\" --controller http://127.0.0.1:{s.Port}/ --user {DriverRun.User} --password {DriverRun.Password}";
                 using (var first = new ChildProcess("mono", siteServer(run.DoorController), run.Folder))
                 {
                     first.WriteLine("quit");
@@ -88,7 +92,8 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                         ((JArray)d["dboTimeSchedules"]).Add(JObject.Parse(@"{ ""TimeScheduleID"": 2, ""TimeScheduleSet"": 3, ""StartTime"": ""1800"", ""EndTime"": ""2200"", ""Days"": ""SA,SU"", ""Mode"": 2, ""Description"": ""Late shift"" }"));
                     });
                     run.StartDriver();
-                    DriverRun.WaitFor(() => run.Events.Count(e => (int)e["EventIndex"] == 132) == 2, "the controllers did not connect");
+                    // The site server takes the statuses and events off their queues and prints them.
+                    DriverRun.WaitFor(() => site.Lines.Count(l => l.StartsWith("event 132 ")) == 2, "the controllers did not connect");
 
                     site.WriteLine("DownloadTimeSchedules");
                     DriverRun.WaitFor(() => site.Lines.Count(l => l.StartsWith("command DownloadTimeSchedules") && l.Contains("successful=True")) == 2, "the schedules were not downloaded");
