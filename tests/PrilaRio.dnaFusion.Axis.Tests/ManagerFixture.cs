@@ -54,10 +54,12 @@ namespace PrilaRio.dnaFusion.Axis.Tests
         public DoorControllerStandIn.Server DoorController => Run.DoorController;
 
         /// <summary>What the stand-in holds of a kind, as a service of the namespace set it.</summary>
-        internal System.Xml.Linq.XElement[] Held(string ns, string kind)
+        internal System.Xml.Linq.XElement[] Held(string ns, string kind) => Held(DoorController, ns, kind);
+
+        internal static System.Xml.Linq.XElement[] Held(DoorControllerStandIn.Server standIn, string ns, string kind)
         {
-            lock (DoorController.Store.Lock)
-                return DoorController.Store.Of(ns, kind).Select(p => p.Value).ToArray();
+            lock (standIn.Store.Lock)
+                return standIn.Store.Of(ns, kind).Select(p => p.Value).ToArray();
         }
 
         private static int _tag;

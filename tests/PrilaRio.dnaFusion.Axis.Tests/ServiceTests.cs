@@ -107,10 +107,7 @@ namespace PrilaRio.dnaFusion.Axis.Tests
             }
         }
 
-        private static string[] Schedules(Server standIn)
-        {
-            lock (standIn.Store.Lock)
-                return standIn.Store.Of("http://www.onvif.org/ver10/schedule/wsdl", "Schedule").Select(p => Store.TokenOf(p.Value)).ToArray();
-        }
+        private static string[] Schedules(Server standIn) =>
+            ManagerFixture.Held(standIn, "http://www.onvif.org/ver10/schedule/wsdl", "Schedule").Select(Store.TokenOf).ToArray();
     }
 }
