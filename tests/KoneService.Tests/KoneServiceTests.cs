@@ -9,7 +9,7 @@ using Xunit;
 namespace KoneService.Tests
 {
     /// <summary>
-    /// Runs KoneService.exe as it is started by hand: at a terminal (script gives it one), from a folder
+    /// Runs KoneService.exe as it is started by hand: at a terminal (script gives it one, of type xterm), from a folder
     /// holding the exe and DNAFusion.json, the database its settings name (Topshelf makes the exe's folder
     /// the current folder); the log is read from the terminal.
     /// </summary>
@@ -104,7 +104,7 @@ namespace KoneService.Tests
                 if (database != null) File.WriteAllText(Path.Combine(run._folder, "DNAFusion.json"), database);
                 run._process = new Process
                 {
-                    StartInfo = new ProcessStartInfo("script", "-qefc \"mono KoneService.exe\" /dev/null")
+                    StartInfo = new ProcessStartInfo("script", "-qefc \"exec mono KoneService.exe\" /dev/null")
                     {
                         WorkingDirectory = run._folder,
                         UseShellExecute = false,
@@ -113,6 +113,8 @@ namespace KoneService.Tests
                         RedirectStandardError = true
                     }
                 };
+                // A terminal's own type: Mono takes Ctrl+C from a terminal it knows, not from a "dumb" one.
+                run._process.StartInfo.EnvironmentVariables["TERM"] = "xterm";
                 DataReceivedEventHandler collect = (sender, e) =>
                 {
                     if (e.Data == null) return;
