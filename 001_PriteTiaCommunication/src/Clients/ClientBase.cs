@@ -139,10 +139,9 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                // A faulted channel is aborted and dropped here and the loop stops. The next read
+                // A faulted channel is aborted and dropped here and the loop goes on. The next read
                 // of Client builds a fresh channel with new credentials.
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
         }
 
@@ -169,8 +168,7 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
         }
 
@@ -196,11 +194,8 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
-
-            return default(TRet);
         }
 
         protected async Task<TRet> CallWithRetryAsync<TRet>(
@@ -228,11 +223,8 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
-
-            return null;
         }
 
         protected void CallWithRetry(Action action)
@@ -257,8 +249,7 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
         }
 
@@ -283,11 +274,8 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
-
-            return default(TRet);
         }
 
         protected TRet CallWithRetry<TRet>(Func<TRet> action)
@@ -311,11 +299,8 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
-
-            return default(TRet);
         }
 
         protected Task CallWithRetryAsync(Func<Task> action)
@@ -349,11 +334,8 @@ namespace PriteTia.Communication.Clients
                     }
                 }
 
-                if (AbortIfFailed())
-                    break;
+                AbortIfFailed();
             }
-
-            return default(TRet);
         }
 
         /// <summary>
@@ -421,6 +403,7 @@ namespace PriteTia.Communication.Clients
                     _client = default(T);
                 } else {
                     _client.Abort();
+                    _client = default(T);
                 }
             }
         }
