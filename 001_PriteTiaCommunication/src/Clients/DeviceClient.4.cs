@@ -42,7 +42,7 @@ namespace PriteTia.Communication.Clients {
             return discoveryMode;
         }
 
-        public async void SetDiscoveryModeAsync(DiscoveryMode mode) {
+        public async Task SetDiscoveryModeAsync(DiscoveryMode mode) {
             await CallWithRetryAsync(Client.SetDiscoveryModeAsync(mode));
         }
 
