@@ -108,7 +108,7 @@ namespace PriteTia.Communication.Clients
         {
             GetRelayOutputsRequest request = new GetRelayOutputsRequest();
             GetRelayOutputsResponse response = await CallWithRetryAsync(Client.GetRelayOutputsAsync(request));
-            return response.RelayOutput;
+            return response.RelayOutputs;
         }
     }
 }
