@@ -51,9 +51,9 @@ namespace PriteTia.Communication.Clients
                 var response = 
                     await CallWithRetryAsync(Client.GetAccessProfileListAsync(request));
 
-                // AddRange throws if a page comes back with a null profile array, so the whole
-                // listing then fails.
-                accessProfileList.AddRange(response.AccessProfile);
+                // A page that comes back with a null profile array adds nothing to the listing.
+                if (response.AccessProfile != null)
+                    accessProfileList.AddRange(response.AccessProfile);
 
                 // An empty or null reference means the last page was read, which ends the loop; a
                 // device that keeps returning a reference keeps this looping.

@@ -745,7 +745,8 @@ namespace PriteTia.Communication.Clients
         // Each page asks for at most 100 access profiles.
         var request = new GetAccessProfileListRequest(limit: 100, startReference: token);
         var response = this.CallWithRetry(() => Client.GetAccessProfileList(request));
-        accessProfiles.AddRange(response.AccessProfile);
+        if (response.AccessProfile != null)
+          accessProfiles.AddRange(response.AccessProfile);
         // A null or empty next start reference ends the loop.
         token = response.NextStartReference;
       }
@@ -772,7 +773,8 @@ namespace PriteTia.Communication.Clients
         // Start reference is null on the first pass and the returned token afterwards.
         var request = new GetAccessProfileListRequest(limit: 100, startReference: token);
         var response = await this.CallWithRetryAsync(() => Client.GetAccessProfileListAsync(request));
-        accessProfiles.AddRange(response.AccessProfile);
+        if (response.AccessProfile != null)
+          accessProfiles.AddRange(response.AccessProfile);
         // Paging stops when no further start reference is returned.
         token = response.NextStartReference;
       }
