@@ -52,6 +52,21 @@ namespace PriteTia.Communication.Tests
         }
 
         /// <summary>
+        /// GetAreasAsync asks each later page from the NextStartReference the device returned, so a list longer
+        /// than a page comes back whole, each area once.
+        /// </summary>
+        [Fact]
+        public async Task AreasArePagedFromTheDevicesNextStartReference()
+        {
+            var client = new PacsClient(_controller);
+            var tokens = (await client.SetAreaAsync(Enumerable.Range(0, 150).Select(i => new Area { Name = "Area " + i }).ToArray())).ToArray();
+
+            var listed = (await client.GetAreasAsync()).Select(area => area.token).ToArray();
+
+            Assert.Equal(tokens, listed);
+        }
+
+        /// <summary>
         /// Of the twin operator queries the merged client keeps the one run through ClientHandlerAsync: with the
         /// device gone it ends with no result, while the blocking query throws.
         /// </summary>

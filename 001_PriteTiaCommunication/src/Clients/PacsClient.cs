@@ -21,18 +21,17 @@ namespace PriteTia.Communication.Clients
     [NotNull]
   public async Task<IEnumerable<AuthenticationProfile>> GetAuthenticationProfilesAsync()
     {
-      // The start reference begins at -1 and is sent as text, so successive pages ask from "-1",
-      // "99", "199" and so on. The server's NextStartReference only decides whether another page
-      // is fetched. It is never fed back into the request.
-      int start = -1;
+      // The start reference begins as null, and each later page asks from the server's
+      // NextStartReference of the previous page, which also decides whether another page
+      // is fetched.
+      string start = null;
       var authenticationProfiles = new List<AuthenticationProfile>();
 
       string continuationToken;
       do
       {
-        // Limit and count of returned items are both 100, matching the step that start is advanced
-        // by at the end of each pass.
-        var request = new GetAuthenticationProfileInfoListRequest(limit: 100, startReference: start.ToString(), countReturnedItems: 100);
+        // Limit and count of returned items are both 100.
+        var request = new GetAuthenticationProfileInfoListRequest(limit: 100, startReference: start, countReturnedItems: 100);
         // This call only lists profile infos to collect their tokens. The full profiles are
         // fetched by a second call for the same page.
         var response = await this.CallWithRetryAsync(() => Client.GetAuthenticationProfileInfoListAsync(request));
@@ -57,9 +56,8 @@ namespace PriteTia.Communication.Clients
         // A null or empty value ends it after the current page.
         continuationToken = response.NextStartReference;
 
-        // Advancing by 100 keeps the numeric start reference in step with the page size used in
-        // the request.
-        start += 100;
+        // The next request starts from the reference returned by the controller.
+        start = continuationToken;
       }
       while (!string.IsNullOrEmpty(continuationToken));
   
@@ -324,16 +322,16 @@ namespace PriteTia.Communication.Clients
     [NotNull]
   public async Task<IEnumerable<Area>> GetAreasAsync()
     {
-      // Paging works as in GetAuthenticationProfilesAsync. The start reference is sent as "-1",
-      // "99", "199", and so on, and the loop runs while NextStartReference is non-empty.
-      int start = -1;
+      // Paging works as in GetAuthenticationProfilesAsync. The start reference is null first and
+      // then the returned NextStartReference, and the loop runs while it is non-empty.
+      string start = null;
       var areas = new List<Area>();
 
       string continuationToken;
       do
       {
-        // Page size and returned count are both 100, matching the step applied to start below.
-        var request = new GetAreaInfoListRequest(limit: 100, startReference: start.ToString(), countReturnedItems: 100);
+        // Page size and returned count are both 100.
+        var request = new GetAreaInfoListRequest(limit: 100, startReference: start, countReturnedItems: 100);
         var response = await this.CallWithRetryAsync(() => Client.GetAreaInfoListAsync(request));
         // Area tokens of this page are collected so the full areas can be fetched in a second
         // call.
@@ -367,8 +365,8 @@ namespace PriteTia.Communication.Clients
         // An empty or null next start reference ends paging after this page.
         continuationToken = response.NextStartReference;
 
-        // Keeps the numeric start reference in step with the page size of 100.
-        start += 100;
+        // The next request starts from the reference returned by the controller.
+        start = continuationToken;
       }
       while (!string.IsNullOrEmpty(continuationToken));
 
@@ -453,7 +451,7 @@ namespace PriteTia.Communication.Clients
     public IEnumerable<AccessControllerInfo> GetAccessControllerInfos()
     {
       // Paging here starts from a null start reference and then passes back the token the
-      // controller returned, unlike the numeric paging used for profiles and areas.
+      // controller returned, as in the paging used for profiles and areas.
       var infos = new List<AccessControllerInfo>();
       string token = null;
 
