@@ -65,7 +65,8 @@ namespace PriteTia.Communication
             if (evh == null) return;
             // BeginInvoke runs the handlers off the parser's callback thread, so a slow subscriber
             // does not hold up the next sample.
-            evh.BeginInvoke(this, messages, null, null);
+            foreach (EventHandler<IEnumerable<NotificationMessage>> handler in evh.GetInvocationList())
+                handler.BeginInvoke(this, messages, null, null);
         }
 
         private void parser_OnError(int errorCode)
