@@ -103,9 +103,9 @@ namespace PriteTia.Communication.ICalendar {
         public const string OpaqueValue = "OPAQUE"; 
         public const string Organizer = "ORGANIZER";
         /// <summary>
-        /// This name carries no hyphen, so it matches only text written the same way.
+        /// This name carries a hyphen, as iCalendar requires.
         /// </summary>
-        public const string PercentComplete = "PERCENTCOMPLETE";
+        public const string PercentComplete = "PERCENT-COMPLETE";
         public const string Priority = "PRIORITY";
         public const string ProcedureValue = "PROCEDURE";
         public const string ProductId = "PRODID";
