@@ -182,7 +182,7 @@ namespace PriteTia.Models
 
             ////all to just once... (even 3 times takes ~200ms on a test unit)  would be better efficiency to 
             ////bulk this operation.
-            await SetAccessController();
+            await SetAccessController(Credential.SecretDoor1, Credential.SecretDoor2, Credential.SecretDoor3);
         }
 
         /// <summary>
@@ -725,21 +725,27 @@ namespace PriteTia.Models
         /// </summary>
         protected async void RemoveSchedules(ScheduleClient wrapper, params string[] ids)
         {
-            var schedulesResponse = await wrapper.GetSchedulesInfoAsync(ids);
-            // The Select index pairs each info entry with the id at the same position, so the
-            // device must return results in the order of the ids sent. If the device returns more
-            // results than ids were sent, ids[i] throws.
-            var schedules = schedulesResponse.GetSchedulesInfoResult.Select(t => t.Info).Select((info, i) => new
-                {
-                    info,
-                    item = ids[i]
-                });
-
-            foreach (var obj in schedules)
+            await TryTransaction(async messenger =>
             {
-                if (schedulesResponse.GetSchedulesInfoResult.Length > 1)
-                    wrapper.SetSchedules(new[] { new Schedule { Info = obj.info, Type = obj.item } });
-            }
+                var client = wrapper ?? messenger.GetScheduleClient();
+                var schedulesResponse = await client.GetSchedulesInfoAsync(ids);
+                // The Select index pairs each info entry with the id at the same position, so the
+                // device must return results in the order of the ids sent. If the device returns more
+                // results than ids were sent, ids[i] throws.
+                var schedules = schedulesResponse.GetSchedulesInfoResult.Select(t => t.Info).Select((info, i) => new
+                    {
+                        info,
+                        item = ids[i]
+                    });
+
+                foreach (var obj in schedules)
+                {
+                    if (schedulesResponse.GetSchedulesInfoResult.Length > 1)
+                        client.SetSchedules(new[] { new Schedule { Info = obj.info, Type = obj.item } });
+                }
+
+                return true;
+            }, new MessageContext());
 
             using (var context = DNAFusion.DbContext())
             {
