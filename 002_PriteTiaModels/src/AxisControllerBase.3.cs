@@ -230,8 +230,8 @@ namespace PriteTia.Models
 
 					    // For images over 10,000,000 bytes, the response is requested early while
 					    // many fragments remain. The responseTask == null check makes this happen
-					    // once. On the next pass the else branch awaits that response and either
-					    // returns or cancels the upgrade.
+					    // once. On a later pass, once that response has completed, the else branch
+					    // reads it and either returns or cancels the upgrade.
 					    if (firmware.Length > 10000000 && packageNumber*2 < fragments - 5 && responseTask == null)
 					    {
 						    try
@@ -245,7 +245,7 @@ namespace PriteTia.Models
 						    {
 						    }
 					    }
-					    else if (responseTask != null)
+					    else if (responseTask != null && responseTask.IsCompleted)
 					    {
 						    var responseStream = await responseTask;
 						    // We just cancel firmware upgrading if aggregate exception occurs
@@ -267,6 +267,7 @@ namespace PriteTia.Models
 					    #endregion
 
 					    downloadTask = stream.WriteAsync(firmware, packageNumber * fragmentSize, fragmentSize);
+					    await downloadTask;
 
 					    // p is set to packageNumber only at the end of each pass, so it trails by
 					    // one. With 10 fragments, the first two passes both report 10%, and the
@@ -338,6 +339,7 @@ namespace PriteTia.Models
 						    firmware,
 						    finalOffset,
 						    finalCount);
+					    await downloadTask;
 				    }
 			    }
 
@@ -359,9 +361,10 @@ namespace PriteTia.Models
 				                                        });
 
 				    // The prefix is the run of leading letters, e.g. "Q1775-LE" gives "Q". A model
-				    // matches either by its full product number or by that prefix.
+				    // matches by its full product number, by that prefix, or when the product
+				    // number starts with a listed entry.
 				    var prefix = String.Concat(info.ProductNumber.TakeWhile(char.IsLetter));
-				    if (cameraModels.Contains(info.ProductNumber) || cameraModels.Contains(prefix))
+				    if (cameraModels.Contains(info.ProductNumber) || cameraModels.Contains(prefix) || cameraModels.Any(m => info.ProductNumber.StartsWith(m)))
 					    request.Timeout = 180000;
 			    }
 
