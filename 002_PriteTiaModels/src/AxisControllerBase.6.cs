@@ -20,14 +20,13 @@ namespace PriteTia.Models {
         public async Task<AccessProfile> GetAccessProfile(PacsClient wrapper, string id) {
             try {
                 // A null wrapper means a fresh client from GetClient is used. Any failure,
-                // including a faulted call, is logged and turns into a null profile rather than an
-                // exception.
+                // including a faulted call, is logged and rethrown; null means the profile is absent.
                 var result = await (wrapper ?? GetClient<PacsClient>()).GetAccessProfileAsync(new[] { id });
                 return result?.FirstOrDefault();
             }
             catch (Exception ex) {
                 SiSession.LogException(ex);
-                return null;
+                throw;
             }
         }
         public async Task<string> SetAccessProfile(AccessProfile profile) =>

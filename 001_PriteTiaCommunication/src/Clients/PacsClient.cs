@@ -790,7 +790,7 @@ namespace PriteTia.Communication.Clients
       // Fetches only the given access profiles, in one call with no paging.
       var request = new GetAccessProfileRequest(ids);
       var response = this.CallWithRetry(() => Client.GetAccessProfile(request));
-      return response.AccessProfile;
+      return response?.AccessProfile ?? new AccessProfile[0];
     }
 
     /// <summary>
@@ -805,7 +805,7 @@ namespace PriteTia.Communication.Clients
     {
       var request = new GetAccessProfileRequest(ids);
       var response = await this.CallWithRetryAsync(() => Client.GetAccessProfileAsync(request));
-      return response.AccessProfile;
+      return response?.AccessProfile ?? new AccessProfile[0];
     }
 
     /// <summary>Lists available operators (of variable type: entryExit and facility code) for matching identification credentials.</summary>
