@@ -649,9 +649,9 @@ namespace PriteTia.Models
 					dbAxisController.NeedsFirmwareUpdate = FirmwareUpgradeHelper.FirmwareUpgradeRequired(dbAxisController);
 
 					reason = "New Panel created";
-					// The row was already loaded from this context, so it is tracked, and Add only
-					// stages it again before saving.
-					context.Add(dbAxisController);
+					// The row was already loaded from this context, so it is tracked, and Update only
+					// marks it modified before saving.
+					context.Update(dbAxisController);
 					context.SaveChanges();
 				}
 
@@ -748,8 +748,8 @@ namespace PriteTia.Models
 		}
 
 		/// <summary>
-		/// Fails when any row already uses this address, including this panel's own row, or when
-		/// another row has the same device UUID.
+		/// Fails when another row already uses this address, or when another row has the same
+		/// device UUID.
 		/// </summary>
 		private async Task<bool> FirstTimePreChecks()
 		{
@@ -766,9 +766,8 @@ namespace PriteTia.Models
 
 			using (DNAFusionDbContext context = DNAFusion.DbContext())
 			{
-				// && binds tighter than ||, so the test reads as Address match OR (another key AND
-				// same device UUID).
-				if (context.dboAxisControllers.Any(p => p.Address == Address || p.UniqueKey != UniqueKey && p.DeviceUuid == deviceId))
+				// The test reads as another key AND (Address match OR same device UUID).
+				if (context.dboAxisControllers.Any(p => p.UniqueKey != UniqueKey && (p.Address == Address || p.DeviceUuid == deviceId)))
 				{
                     EventViewerModel.LogInformation($"New Panel '{Name}': This device is already mapped");
 

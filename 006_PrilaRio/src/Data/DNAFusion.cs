@@ -93,6 +93,9 @@ namespace PrilaRio.dnaFusion
                 table.Add(row);
         }
 
+        /// <summary>Marks a row of this context as changed: SaveChanges writes it with its table.</summary>
+        public void Update<T>(T row) => Add(row);
+
         public void Dispose()
         {
         }
