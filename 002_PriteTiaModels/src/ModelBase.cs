@@ -16,7 +16,7 @@ namespace PriteTia.Models
     public class ModelBase : IDisposable, INotifyPropertyChanged
     {
         [NonSerialized]
-        private readonly List<string> _errors = new List<string>();
+        private List<string> _errors = new List<string>();
         protected ModelBase()
         {
             // Runs before any derived constructor body, so overrides of Validate must not rely on
@@ -28,7 +28,7 @@ namespace PriteTia.Models
         [Transient]
         public virtual bool IsValid
         {
-            get { return _errors.Count == 0; }
+            get { return Errors.Count == 0; }
         }
 
         [field:NonSerialized]
@@ -37,7 +37,7 @@ namespace PriteTia.Models
         [Transient]
         protected List<string> Errors
         {
-            get { return _errors; }
+            get { return _errors ?? (_errors = new List<string>()); }
         }
 
         [Transient]
@@ -47,7 +47,7 @@ namespace PriteTia.Models
             {
                 // One message per line; Trim drops the last line break, and no errors gives an
                 // empty string.
-                StringBuilder errorMsgs = _errors.Aggregate(new StringBuilder(), (b, s) => b.AppendLine(s));
+                StringBuilder errorMsgs = Errors.Aggregate(new StringBuilder(), (b, s) => b.AppendLine(s));
                 return errorMsgs.ToString().Trim();
             }
         }
