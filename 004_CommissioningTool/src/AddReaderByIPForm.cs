@@ -65,7 +65,8 @@ namespace Commissioning_Tool
                     string[] startIPArray = txtbxIPAddress.Text.Split('.');
                     // The empty check comes first so Convert is never called on an empty end
                     // value.
-                    if (txtbxEndAddress.Text != ""  && Convert.ToInt32(startIPArray[3]) < Convert.ToInt32(txtbxEndAddress.Text) &&  Convert.ToInt32(txtbxEndAddress.Text) <= 255)
+                    int endValue;
+                    if (txtbxEndAddress.Text != ""  && int.TryParse(txtbxEndAddress.Text, out endValue) && Convert.ToInt32(startIPArray[3]) < endValue &&  endValue <= 255)
                     {
               
                     }

@@ -90,6 +90,7 @@ namespace CommissioningTool.Tests
         [InlineData("127.0.0", null, false)]
         [InlineData("127.0.0.20", "19", false)]
         [InlineData("127.0.0.20", "256", false)]
+        [InlineData("127.0.0.20", "99999999999", false)]
         [InlineData("127.0.0.20", "22", true)]
         public void AddDeviceByIpRefusesInvalidAddresses(string start, string end, bool accepted)
         {
