@@ -77,10 +77,13 @@ namespace Commissioning_Tool
             String testHost, testPort, testDNS;
             if (cbDefaultSetup.Checked)
             {
-                // The reports print the text box contents, not these constants.
+                // The reports print the text box contents, so the boxes are set to these constants.
                 testHost = "readerhost.example";
                 testPort = "55533";
                 testDNS = "8.8.4.4";
+                tbHostAddress.Text = testHost;
+                tbHostPort.Text = testPort;
+                tbDnsAddress.Text = testDNS;
             }
             else
             {
@@ -335,7 +338,7 @@ namespace Commissioning_Tool
                     else
                         result.droppedPackets++;
                 }
-                catch (PingException ex)
+                catch (Exception ex)
                 {
                     result.droppedPackets++;
                 }
