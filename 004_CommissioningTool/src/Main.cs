@@ -1109,7 +1109,7 @@ namespace Commissioning_Tool
                             // "255.25" cannot be closed with a dot, while "255.252" can.
                             byte[] arrValues = { (byte)0, (byte)128, (byte)192, (byte)224, (byte)240, (byte)248, (byte)252, (byte)254, (byte)255 };
                             string[] arrNumbers = (thisString).Split('.');
-                            int[] arrIntNumbers = Array.ConvertAll(arrNumbers, int.Parse);
+                            int[] arrIntNumbers = Array.ConvertAll(arrNumbers, s => s.Length == 0 ? 0 : int.Parse(s));
 
                             if (!Array.Exists(arrValues, element => element == arrIntNumbers[arrIntNumbers.Length - 1]))
                             {
@@ -1127,7 +1127,7 @@ namespace Commissioning_Tool
                         // The key is inserted at the caret before splitting, so the check sees the
                         // text as it will be, not just its end.
                         string[] arrNumbers = (thisString).Insert((sender as TextBox).SelectionStart, e.KeyChar.ToString()).Split('.');
-                        int[] arrIntNumbers = Array.ConvertAll(arrNumbers, int.Parse);
+                        int[] arrIntNumbers = Array.ConvertAll(arrNumbers, s => s.Length == 0 ? 0 : int.Parse(s));
 
                         foreach (int i in arrIntNumbers)
                         {
@@ -1394,8 +1394,9 @@ namespace Commissioning_Tool
                     if (this.rbtnClient.Checked)
                     {
                         communicationParams.ControllerMode = 0x01; //Host-Server Mode
-                        // Convert.ToUInt16 throws on empty text or on a value above 65535.
-                        communicationParams.ClientPort = Convert.ToUInt16(txtPort.Text);
+                        // Empty text or a value above 65535 keeps the reader's current port.
+                        ushort enteredPort;
+                        communicationParams.ClientPort = UInt16.TryParse(txtPort.Text, out enteredPort) ? enteredPort : targetDevice.clientPort;
                         communicationParams.DnsIP = txtDNS.Text;
                         communicationParams.RemoteHostIP = ckbxSpecifyIPAddress.Checked ? this.txtHostIPAddress.Text : "0.0.0.0"; ;
                     }

@@ -131,10 +131,13 @@ namespace CommissioningTool.Tests
             ui.Ui(() => Private.Get<CheckBox>(main, "ckbxShowReaderInfo").Checked = false);
         }
 
-        [Fact]
-        public void ConfigureSelectedUnitWritesHostPortAndModeAndShowsSuccess()
+        [Theory]
+        [InlineData("40001")]
+        [InlineData("")]
+        public void ConfigureSelectedUnitWritesHostPortAndModeAndShowsSuccess(string port)
         {
             Discover();
+            string hostPort = port != "" ? port : (readerA.Setup0[74] | readerA.Setup0[75] << 8).ToString();
             ui.Ui(() =>
             {
                 if (Private.Get<Button>(main, "btnOpMode").Text != "Basic Settings")
@@ -146,13 +149,13 @@ namespace CommissioningTool.Tests
                 Private.Get<RadioButton>(main, "rbtnClient").Checked = true;
                 Private.Get<CheckBox>(main, "ckbxSpecifyIPAddress").Checked = true;
                 Private.Get<TextBox>(main, "txtHostIPAddress").Text = "127.0.0.1";
-                Private.Get<TextBox>(main, "txtPort").Text = "40001";
+                Private.Get<TextBox>(main, "txtPort").Text = port;
                 Private.Get<TextBox>(main, "txtDNS").Text = "127.0.0.1";
                 Row(addressA).Checked = true;
                 Private.Handler(main, "btnInitialize_Click");
             });
             Assert.True(ui.WaitUi(() => Row(addressA).SubItems[4].Text == "Yes", 8000), "status Yes");
-            Assert.Equal("mode client, server port " + (readerA.Setup0[24] | readerA.Setup0[25] << 8) + ", host IP 127.0.0.1, host port 40001, DNS 127.0.0.1, static IP " + addressA + "/24, gateway 127.0.0.1, DHCP off",
+            Assert.Equal("mode client, server port " + (readerA.Setup0[24] | readerA.Setup0[25] << 8) + ", host IP 127.0.0.1, host port " + hostPort + ", DNS 127.0.0.1, static IP " + addressA + "/24, gateway 127.0.0.1, DHCP off",
                 readerA.CommunicationState());
             Assert.Equal("", readerA.HostName);
             ui.Ui(() =>
