@@ -1332,10 +1332,10 @@ namespace Commissioning_Tool
                             // following tick polls its status.
                             item.SubItems[(int)AvailableUnitsListObjects.UPDATE_STATUS].Tag = nextUpdateStep;
 
-                            if (nextUpdateStep != UpdateState.GET_FIRMWARE_VERSION1_POST_UPDATE)
+                            if (nextUpdateStep != UpdateState.GET_FIRMWARE_VERSION1_POST_UPDATE && nextUpdateStep != UpdateState.ERROR)
                             {
                                 // Special case for V55 IPBR coprocessors
-                                if (controller.deviceType.Substring(0, 4) == "IPBR" && controller.coprocessorFirmwareVersion == "55.0")
+                                if (controller.deviceType.Substring(0, 4) == "IPBR" && (build == 1 ? controller.coprocessorFirmwareVersion : build == 2 ? controller.coprocessorFirmwareVersion2 : controller.coprocessorFirmwareVersion3) == "55.0")
                                 {
                                     item.SubItems[(int)AvailableUnitsListObjects.UPDATE_STATUS].Tag = UpdateState.ERROR;
                                     item.SubItems[(int)AvailableUnitsListObjects.UPDATE_STATUS].Text = "Error V55 - Please contact support";
