@@ -13,10 +13,10 @@ namespace KoneService
                 x.Service<KoneService>(s =>                        
                 {
                     s.ConstructUsing(name => new KoneService());
-                    s.WhenStarted(tc => tc.Start());
-                    // The lambda is async void, so Topshelf does not wait for the link to finish
+                    s.WhenStarted(tc => tc.Start().GetAwaiter().GetResult());
+                    // The lambda blocks, so Topshelf waits for the link to finish
                     // stopping.
-                    s.WhenStopped(async tc => await tc.Stop());
+                    s.WhenStopped(tc => tc.Stop().GetAwaiter().GetResult());
                 });
                 // Asks for the account to run as when the service is installed.
                 x.RunAsPrompt();
