@@ -40,10 +40,10 @@ namespace PrilaRio.LocalCache
             {
                 result = new SynchronizedCollection<object>();
                 // Returns false only when another thread registered this type after the lookup
-                // above, which ends in an exception.
+                // above; that thread's collection is then used.
                 if (!_storeage.TryAdd(storeageType, result))
                 {
-                    throw new Exception(string.Format("Unable to add new container to dictionary"));
+                    result = _storeage[storeageType];
                 }
             }
             return result;
