@@ -115,7 +115,9 @@ namespace PrilaRio.dnaFusion.Axis
             }
             finally 
             {
-                ((IDisposable)TinyIoCContainer.Current.Resolve<ILocalCache>()).Dispose();
+                ILocalCache cache;
+                if (TinyIoCContainer.Current.TryResolve<ILocalCache>(out cache))
+                    ((IDisposable)cache).Dispose();
 
                 Gurock.SmartInspect.SiAuto.Main.LeaveProcess(SI_PROCESS_NAME);                
             }
