@@ -811,19 +811,37 @@ namespace PrilaRio.dnaFusion.Axis
 			// The queue carries the parameters as plain values (a key as text, a mode as a number): each
 			// is converted to its parameter's type; none given, the parameters' defaults. A method that
 			// returns a task is awaited.
-			var arguments = command.Parameters?.Select((p, i) => p == null ? null : JToken.FromObject(p).ToObject(parameters[i].ParameterType)).ToArray()
-				?? parameters.Select(p => p.DefaultValue).ToArray();
+			var arguments = Arguments(parameters, command.Parameters);
 			if (method.Invoke(obj, arguments) is Task task)
 				await task;
 		}
 
+		private static object[] Arguments(ParameterInfo[] parameters, object[] values) =>
+			values?.Select((p, i) => p == null ? null : JToken.FromObject(p).ToObject(parameters[i].ParameterType)).ToArray()
+				?? parameters.Select(p => p.DefaultValue).ToArray();
+
 		/// <summary>
-		/// The method of that name whose parameter count is the command's (a name may have overloads), else the first of that name.
+		/// The method of that name whose parameter count is the command's and whose parameters take the command's values (a
+		/// name may have overloads), else the first of that count, else the first of that name.
 		/// </summary>
 		private static MethodInfo FindMethod(Type type, Command.ExecuteMethod command)
 		{
 			var methods = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.InvokeMethod).Where(m => m.Name == command.Method).ToArray();
-			return methods.FirstOrDefault(m => m.GetParameters().Length == (command.Parameters?.Length ?? 0)) ?? methods.FirstOrDefault();
+			var counted = methods.Where(m => m.GetParameters().Length == (command.Parameters?.Length ?? 0)).ToArray();
+			return counted.FirstOrDefault(m => TakesValues(m.GetParameters(), command.Parameters)) ?? counted.FirstOrDefault() ?? methods.FirstOrDefault();
+		}
+
+		private static bool TakesValues(ParameterInfo[] parameters, object[] values)
+		{
+			try
+			{
+				Arguments(parameters, values);
+				return true;
+			}
+			catch (Newtonsoft.Json.JsonException)
+			{
+				return false;
+			}
 		}
 
 		protected virtual async Task LogConfiguration(Command.LogConfiguration command)
