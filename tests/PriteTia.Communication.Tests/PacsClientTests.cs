@@ -34,7 +34,7 @@ namespace PriteTia.Communication.Tests
         }
 
         /// <summary>
-        /// The lists of PacsClient.4 ask for GetMaxListBatchSize items a page and follow NextStartReference
+        /// The lists of PacsClient.BatchedLists ask for GetMaxListBatchSize items a page and follow NextStartReference
         /// until the device has no more, keeping the device's order.
         /// </summary>
         [Fact]
