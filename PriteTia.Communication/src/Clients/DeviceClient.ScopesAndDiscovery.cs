@@ -38,8 +38,7 @@ namespace PriteTia.Communication.Clients {
         [ItemCanBeNull]
         public async Task<DiscoveryMode> GetDiscoveryModeAsync() {
             var response = await CallWithRetryAsync(Client.GetDiscoveryModeAsync());
-            var discoveryMode = response;
-            return discoveryMode;
+            return response;
         }
 
         public async Task SetDiscoveryModeAsync(DiscoveryMode mode) {
@@ -49,8 +48,7 @@ namespace PriteTia.Communication.Clients {
         [ItemCanBeNull]
         public async Task<DiscoveryMode> GetRemoteDiscoveryModeAsync() {
             var response = await CallWithRetryAsync(Client.GetRemoteDiscoveryModeAsync());
-            var discoveryMode = response;
-            return discoveryMode;
+            return response;
         }
 
         public async Task SetRemoteDiscoveryModeAsync(DiscoveryMode mode) {
@@ -79,23 +77,21 @@ namespace PriteTia.Communication.Clients {
         public async Task<GetEndpointReferenceResponse> GetEndpointReferenceAsync() {
             var getRequest =new GetEndpointReferenceRequest();
             var response = await CallWithRetryAsync(Client.GetEndpointReferenceAsync(getRequest));
-            var endpointReferenceResponse = response;
-            return endpointReferenceResponse;
+            return response;
         }
 
         [ItemCanBeNull]
         public async Task<RemoteUser> GetRemoteUserAsync() {
             var response = await CallWithRetryAsync(Client.GetRemoteUserAsync());
-            var user = response;
-            return user;
+            return response;
         }
 
         /// <summary>
         /// Returns the User collection from the response, with no copy or filtering.
         /// </summary>
         public async Task<IEnumerable<Device.User>> GetUsersAsync() {
-            var application = new GetUsersRequest();
-            var response = await CallWithRetryAsync(Client.GetUsersAsync(application));
+            var request = new GetUsersRequest();
+            var response = await CallWithRetryAsync(Client.GetUsersAsync(request));
             var user = response.User;
             return user;
         }

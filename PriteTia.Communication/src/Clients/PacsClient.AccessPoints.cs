@@ -226,8 +226,7 @@ namespace PriteTia.Communication.Clients
         public async Task<AccessPointState> GetAccessPointStateAsync(string token)
         {
             var res = await CallWithRetryAsync(Client.GetAccessPointStateAsync(token));
-            var state = res;
-            return state;
+            return res;
         }
 
         /// <summary>

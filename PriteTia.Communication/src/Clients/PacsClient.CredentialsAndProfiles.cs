@@ -61,8 +61,7 @@ namespace PriteTia.Communication.Clients
             } 
             while (!string.IsNullOrEmpty(nextRef));
 
-            IEnumerable<AccessProfile> profiles = accessProfileList;
-            return profiles;
+            return accessProfileList;
         }
 
 #if REPEATS
