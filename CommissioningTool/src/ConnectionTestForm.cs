@@ -476,7 +476,7 @@ namespace Commissioning_Tool
             report.Add("Average rount trip time = " + dnsPing.averageResponse + "ms\r\n");
             // The report reads results back from the button texts. Renaming Pass, Fail, Warning,
             // Skip or N/A here means changing UpdateButtonLocalInvoke and the reports to match.
-            if (dnsPing.droppedPackets > 0 || btnDnsResult.Text.ToString() == "Warning")
+            if (dnsPing.droppedPackets > 0 || btnDnsResult.Text == "Warning")
             {
                 report.Add("\r\nRecommendation:\r\n");
                 report.Add("If this is a public DNS server (default setup) your network may be blocking\r\n");
@@ -485,7 +485,7 @@ namespace Commissioning_Tool
                 report.Add("lead to performance issues. MELRAVIA recomends a network environment where \r\n");
                 report.Add("average latency does not exceed 100ms \r\n");
             }
-            report.Add("\r\nResult: " + btnDnsResult.Text.ToString() + "\r\n");
+            report.Add("\r\nResult: " + btnDnsResult.Text + "\r\n");
             return report;
         }
 
@@ -509,7 +509,7 @@ namespace Commissioning_Tool
                 report.Add("can occur for a variety of reasons based on the security of the network. Please\r\n");
                 report.Add("confirm the specified host address and DNS are correct and reachable on the network.\r\n");
             }
-            report.Add("\r\nResult: " + btnNSResult.Text.ToString() + "\r\n");
+            report.Add("\r\nResult: " + btnNSResult.Text + "\r\n");
 
             return report;
         }
@@ -530,7 +530,7 @@ namespace Commissioning_Tool
             report.Add("Ping statistics for " + (hostPing.pingResults[0] != null ? hostPing.pingResults[0].Address : null) + ":\r\n");
             report.Add("Sent = " + pingCount + ", Received = " + (pingCount - hostPing.droppedPackets) + ", Lost = " + hostPing.droppedPackets + "\r\n");
             report.Add("Average rount trip time = " + hostPing.averageResponse + "ms\r\n");
-            if (hostPing.droppedPackets > 0 || btnHostResult.Text.ToString() == "Warning")
+            if (hostPing.droppedPackets > 0 || btnHostResult.Text == "Warning")
             {
                 report.Add("\r\nRecommendation:\r\n");
                 report.Add("Please verify network connectivity and test setup. Routing issues within the \r\n");
@@ -539,7 +539,7 @@ namespace Commissioning_Tool
                 report.Add("timing to the DNS can also lead to performance issues. MELRAVIA recommends \r\n");
                 report.Add("a network environment where average latency does not exceed 100ms \r\n");
             }
-            report.Add("\r\nResult: " + btnHostResult.Text.ToString() + "\r\n");
+            report.Add("\r\nResult: " + btnHostResult.Text + "\r\n");
             return report;
         }
 
@@ -550,7 +550,7 @@ namespace Commissioning_Tool
             report.Add("\r\n");
             report.Add("Simulating a device connection:\r\nHost: " + tbHostAddress.Text + " on TCP port " + tbHostPort.Text + "\r\n");
             report.Add("\r\n");
-            if (btnMockConnResult.Text.ToString() == "Pass")
+            if (btnMockConnResult.Text == "Pass")
                 report.Add("Response: A successful connection to the host on TCP port " + tbHostPort.Text + " was established.\r\n");
             else
             {
@@ -562,7 +562,7 @@ namespace Commissioning_Tool
                 report.Add("if this port is blocked by a network firewall due to IT policy. Please work with\r\n");
                 report.Add(" your IT administrator to open this port for communication.\r\n");
             }
-            report.Add("\r\nResult: " + btnMockConnResult.Text.ToString() + "\r\n");
+            report.Add("\r\nResult: " + btnMockConnResult.Text + "\r\n");
             return report;
         }
 
