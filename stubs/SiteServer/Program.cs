@@ -95,7 +95,7 @@ namespace SiteServer
         /// </summary>
         private static Guid AddController(string address, Dictionary<string, string> options)
         {
-            var file = Path.GetFullPath(ConfigurationManager.AppSettings["DNAFusionDatabase"]);
+            var file = Path.GetFullPath(ConfigurationManager.AppSettings[PrilaRio.dnaFusion.DNAFusion.DatabaseSetting]);
             var database = File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject();
             var controllers = database["dboAxisControllers"] as JArray ?? new JArray();
             var key = Guid.NewGuid();
@@ -117,7 +117,7 @@ namespace SiteServer
 
         private static IEnumerable<Guid> Controllers()
         {
-            var file = Path.GetFullPath(ConfigurationManager.AppSettings["DNAFusionDatabase"]);
+            var file = Path.GetFullPath(ConfigurationManager.AppSettings[PrilaRio.dnaFusion.DNAFusion.DatabaseSetting]);
             if (!File.Exists(file))
                 return Enumerable.Empty<Guid>();
             var controllers = JObject.Parse(File.ReadAllText(file))["dboAxisControllers"] as JArray;
