@@ -45,24 +45,24 @@ namespace PriteTia.Models
             var openTimeSeconds = door?.Open_Time_Seconds.ToString();
             var options = door?.Options.ToString();
             var outputs = new[] { door?.Unlock_Output.ToString(), door?.Status_Output.ToString() };
-            var ioConfClient1 = GetClient<IoConfClient>();
+            var ioConfClient = GetClient<IoConfClient>();
             var inputs = new IoAssignment[]
             {
 
             };
 
             // Check IO
-            var errors = await ioConfClient1.CheckAssignmentsAsync(inputs, outputs);
+            var errors = await ioConfClient.CheckAssignmentsAsync(inputs, outputs);
             // IO is only written when the check finds no errors; the new inputs are appended to
             // the controller's current assignments so existing ones are kept.
             if (!errors.Any())
             {
-                var address = await ioConfClient1.GetAssignmentsAsync();
+                var address = await ioConfClient.GetAssignmentsAsync();
                 var list = address.ToList();
                 list.AddRange(inputs);
 
                 // Assign IO
-                await ioConfClient1.SetAssignmentsAsync(list.ToArray());
+                await ioConfClient.SetAssignmentsAsync(list.ToArray());
             }
             else
             {

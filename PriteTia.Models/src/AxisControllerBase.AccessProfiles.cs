@@ -47,12 +47,12 @@ namespace PriteTia.Models {
         /// under this Token and Name with no access points.
         /// </summary>
         public async Task<IEnumerable<string>> SetAccessController(PacsClient wrapper = null, params string[] accessPoints) {
-            var d = new AccessController {
+            var controller = new AccessController {
                 AccessPoint = accessPoints ?? new string[0],
                 token = Token,
                 Name = Name
             };
-            var result = await (wrapper ?? GetClient<PacsClient>()).SetAccessControllerAsync(new[] { d });
+            var result = await (wrapper ?? GetClient<PacsClient>()).SetAccessControllerAsync(new[] { controller });
             return result;
         }
         public async Task UpdateAxisConfig(PacsAxisClient wrapper = null) {
@@ -67,8 +67,8 @@ namespace PriteTia.Models {
             // Prefers the controller entry for which IsOwnController is true; if none matches,
             // falls back to the first entry returned, and yields null only when the device lists
             // no controllers.
-            var b = result.FirstOrDefault(IsOwnController);
-            return b ?? result.FirstOrDefault();
+            var own = result.FirstOrDefault(IsOwnController);
+            return own ?? result.FirstOrDefault();
         }
         /// <summary>
         /// Always uses a new client, since no wrapper can be passed in.

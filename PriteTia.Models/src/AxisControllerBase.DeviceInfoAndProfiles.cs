@@ -28,8 +28,8 @@ namespace PriteTia.Models {
         {
             // A client passed in is reused, so callers can share one connection across calls.
             // Otherwise a new client is made for this call only.
-            DeviceClient wrapper1 = wrapper ?? GetClient<DeviceClient>();
-            return await wrapper1.GetDeviceInformationAsync();
+            DeviceClient client = wrapper ?? GetClient<DeviceClient>();
+            return await client.GetDeviceInformationAsync();
         }
 
         /// <summary>
@@ -58,8 +58,8 @@ namespace PriteTia.Models {
         /// </summary>
         public async Task<IEnumerable<IoAssignment>> GetIoAssignments(IoConfClient wrapper = null)
         {
-            IoConfClient wrapper1 = wrapper ?? GetClient<IoConfClient>();
-            return await wrapper1.GetIoAssignmentsAsync();
+            IoConfClient client = wrapper ?? GetClient<IoConfClient>();
+            return await client.GetIoAssignmentsAsync();
         }
 
         /// <summary>
@@ -67,10 +67,10 @@ namespace PriteTia.Models {
         /// </summary>
         public async Task<IEnumerable<IoAssignmentError>> SetIoAssignment(IoAssignment[] assignments, IoConfClient wrapper = null)
         {
-            IoConfClient wrapper1 = wrapper ?? GetClient<IoConfClient>();
+            IoConfClient client = wrapper ?? GetClient<IoConfClient>();
             // The result lists per-assignment errors from the controller. An empty result means
             // nothing was rejected.
-            return await wrapper1.SetIoAssignmentAsync(assignments);
+            return await client.SetIoAssignmentAsync(assignments);
         }
 
         /// <summary>
@@ -78,10 +78,10 @@ namespace PriteTia.Models {
         /// </summary>
         public async Task<IEnumerable<IoAssignmentError>> SetIoAssignment(IEnumerable<IoAssignment> assignments, IoConfClient wrapper = null)
         {
-            IoConfClient wrapper1 = wrapper ?? GetClient<IoConfClient>();
+            IoConfClient client = wrapper ?? GetClient<IoConfClient>();
             // The sequence is copied to an array because the client call takes an array. A lazy
             // sequence is evaluated once, here.
-            return await wrapper1.SetIoAssignmentAsync(Enumerable.ToArray(assignments));
+            return await client.SetIoAssignmentAsync(Enumerable.ToArray(assignments));
         }
 
         /// <summary>
@@ -145,10 +145,10 @@ namespace PriteTia.Models {
         /// <returns>true, if AccessProfile exists, false otherwise</returns>
         public async Task<bool> HasAccessProfile(PacsClient wrapper, string id)
         {
-            var wrapper1 = wrapper ?? GetClient<PacsClient>();
+            var client = wrapper ?? GetClient<PacsClient>();
             // The controller is asked for exactly one token. An empty response or a null first
             // entry both mean the profile is missing.
-            var profiles = await wrapper1.GetAccessProfileAsync(new[] { id });
+            var profiles = await client.GetAccessProfileAsync(new[] { id });
             return profiles.FirstOrDefault() != null;
         }
 

@@ -28,20 +28,20 @@ namespace PriteTia.Models
             var list = await (wrapper ?? GetClient<IoConfMessenger>()).GetIoInfosAsync();
 
             // update context
-            using (var petra = DNAFusion.DbContext())
+            using (var context = DNAFusion.DbContext())
             {
                 // Matches the stored controller by UniqueKey. If no row exists, nothing is
                 // written, but the fetched list is still returned.
-                var c = petra.dboAxisControllers.FirstOrDefault(p => p.UniqueKey == UniqueKey);
+                var controller = context.dboAxisControllers.FirstOrDefault(p => p.UniqueKey == UniqueKey);
 
                 // create entries if necessary
-                if (c != null && c.Peripherals.Count == 0)
+                if (controller != null && controller.Peripherals.Count == 0)
                 {
                     // Peripherals are seeded only when the controller has none, so repeated calls
                     // never duplicate rows. Later changes to the device's IO list are not
                     // reflected once any entry exists.
                     foreach (var entry in list)
-                        c.Peripherals.Add(new dboAxisIoInfo
+                        controller.Peripherals.Add(new dboAxisIoInfo
                         {
                             UniqueKey = System.Guid.NewGuid(),
                             Controller = UniqueKey,
@@ -50,7 +50,7 @@ namespace PriteTia.Models
 
                     // Saves only inside the seeding branch, so calls after the first perform no
                     // database write.
-                    petra.SaveChanges();
+                    context.SaveChanges();
                 }
             }
 
