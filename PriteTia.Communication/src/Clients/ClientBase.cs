@@ -368,15 +368,14 @@ namespace PriteTia.Communication.Clients
         /// Runs under _client's lock. Only a Faulted channel is discarded; a channel in any other
         /// state is kept for reuse.
         /// </summary>
-        private bool AbortIfFailed()
+        private void AbortIfFailed()
         {
             lock (_clientLock) {
                 if (_client == null || _client.State != CommunicationState.Faulted)
-                    return false;
+                    return;
 
                 _client.Abort();
                 _client = default(T);
-                return true;
             }
         }
 
