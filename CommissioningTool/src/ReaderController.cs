@@ -508,8 +508,8 @@ namespace Commissioning_Tool
         {
             Byte[] settingsPacket = new Byte[134];  // DLE STX NODE COMM LEN AESKeyLen AESKey VALIDATION1 PASSWORD 
             
-            // An empty key becomes 32 zero bytes. Otherwise the key must give at least 32 bytes,
-            // because both halves are copied.
+            // An empty key becomes 32 zero bytes. A 32-byte key is sent in two halves; a 16-byte
+            // key fills the first half only.
             Byte[] aesKey = String_To_ByteArray(setupParams.EncryptionKey);
             if (aesKey.Count() == 0)
             {
@@ -524,11 +524,15 @@ namespace Commissioning_Tool
             settingsPacket[4] = setupParams.EncryptionSetting;
 
             // prepare key length
-            settingsPacket[5 + 32 + 16] = 32;
+            Boolean longKey = setupParams.KeyLength == SetSecurityParams.AESKeyLength.AES_32_BYTE_KEY;
+            settingsPacket[5 + 32 + 16] = (Byte)(longKey ? 32 : 16);
 
             // prepare encryption key fields
             System.Array.Copy(aesKey, 0, settingsPacket, 5, 16);
-            System.Array.Copy(aesKey, 16, settingsPacket, 5 + 32 + 16 + 1, 16);
+            if (longKey)
+            {
+                System.Array.Copy(aesKey, 16, settingsPacket, 5 + 32 + 16 + 1, 16);
+            }
 
             // copy current password and validation code
             Byte[] passwordBytes = String_To_ByteArray(setupParams.Password);

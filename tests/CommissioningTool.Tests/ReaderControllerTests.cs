@@ -97,6 +97,35 @@ namespace CommissioningTool.Tests
             }
         }
 
+        [Fact]
+        public void SecuritySettingsWithA16ByteKeySendThatKeyAndItsLength()
+        {
+            string address;
+            Reader reader = StandIns.StartReader("00:18:C8:00:00:06", "P3", out address);
+            using (var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                try
+                {
+                    var controller = new ReaderController(address, udp);
+                    var settings = new ReaderController.SetSecurityParams
+                    {
+                        EncryptionSetting = 1,
+                        EncryptionKey = "0102030405060708090A0B0C0D0E0F10",
+                        KeyLength = ReaderController.SetSecurityParams.AESKeyLength.AES_16_BYTE_KEY,
+                        Password = "F0F1F2F3"
+                    };
+                    Assert.True(controller.SetSecuritySettings(settings, false));
+                    Assert.True(StandIns.WaitFor(() => reader.Setup1[4] == 1, 3000));
+                    Assert.Equal(16, reader.Setup1[53]);
+                    Assert.Equal(Hex(settings.EncryptionKey), reader.Setup1.Skip(5).Take(16));
+                }
+                finally
+                {
+                    reader.Stop();
+                }
+            }
+        }
+
         [Theory]
         [InlineData("1002011B", "1002011B002E")]
         [InlineData("1002011353301041420D", "100201135330100141420D014A")]
