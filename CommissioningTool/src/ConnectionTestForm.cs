@@ -158,8 +158,17 @@ namespace Commissioning_Tool
             btnMockConnResult.Enabled = true;
 
             // The lambda captures these local strings, so the worker never reads the text boxes
-            // itself.
-            backgroundThread = new Thread(() => RunTest(testHost, testPort, testDNS));
+            // itself. Closing the form mid-test makes the next Invoke throw: the run then ends.
+            backgroundThread = new Thread(() =>
+            {
+                try
+                {
+                    RunTest(testHost, testPort, testDNS);
+                }
+                catch (Exception) when (IsDisposed || Disposing)
+                {
+                }
+            });
             // A background thread does not keep the process alive if the form is closed mid-test.
             backgroundThread.IsBackground = true;
             backgroundThread.Start();
