@@ -132,7 +132,10 @@ namespace PrilaRio.dnaFusion.Axis.Tests
                 Succeeded(Send(new Command.Connect { Reset = true }));
                 DriverRun.WaitFor(() => _controller.Connected && _fixture.Run.Online, "not connected");
                 var before = _fixture.Run.Events.Count();
+                _controller.NewPanelHasYetToConnect = true;
                 Succeeded(Send(new Command.Reconnect()));
+                Assert.True(_controller.Connected);
+                Assert.False(_controller.NewPanelHasYetToConnect);
                 DriverRun.WaitFor(() => _fixture.Run.Events.Skip(before).Any(e => (int)e["EventIndex"] == 132) && _fixture.Run.Online, "not reconnected");
                 Succeeded(Send(new Command.SendStatus()));
                 Assert.True(_fixture.Run.Online);

@@ -762,7 +762,8 @@ namespace PrilaRio.dnaFusion.Axis
 			try
 			{
 				var isNewController = command.Reset || Controller.NewPanelHasYetToConnect;
-				Controller.Connect(isNewController);
+				await Controller.Connect(isNewController);
+				Controller.NewPanelHasYetToConnect = false;
 			}
 			catch (Exception ex)
 			{
